@@ -1,0 +1,9 @@
+namespace Zenritix.CommonEnums
+{
+    public enum ZenritixOperations
+    {
+        Insert,
+        Update,
+        Delete
+    }
+}

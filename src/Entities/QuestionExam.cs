@@ -1,0 +1,21 @@
+namespace Zenritix.Entities
+{
+    public class QuestionExam
+    {
+        public int QuestionId { get; set; }
+        public int SubjectId { get; set; }
+        public bool IsImage { get; set; }
+        public string ImageURL { get; set; }
+        public string QuestionText { get; set; }
+        public int SrNo { get; set; }
+        public string Option1 { get; set; }
+        public string Option2 { get; set; }
+        public string Option3 { get; set; }
+        public string Option4 { get; set; }
+        public string RightAnswer { get; set; }
+        public bool IsActive { get; set; }
+        public int CreatedBy { get; set; }
+        public int UpdatedBy { get; set; }
+        public int DeletedBy { get; set; }
+    }
+}
