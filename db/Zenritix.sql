@@ -1,45 +1,46 @@
 -- Zenritix schema: the tables and stored procedures the beans call, MariaDB dialect, re-runnable.
--- Columns are qualified with the table's alias inside procedures: a bare name is the parameter.
+-- Inside procedures columns are qualified with the table's alias: a bare name is the parameter.
+-- Every procedure selects the id of the row it saved or deleted; 'IsExists' selects a TINYINT(1).
 
 DELIMITER //
 
 -- ---------------------------------------------------------------- Location
 CREATE TABLE IF NOT EXISTS tblCountry (
     CountryId INT AUTO_INCREMENT PRIMARY KEY,
-    CountryName VARCHAR(200) NOT NULL,
+    CountryName VARCHAR(200),
     Description VARCHAR(500),
     CountryCode VARCHAR(20),
-    IsActive TINYINT(1) NOT NULL DEFAULT 1
+    IsActive TINYINT(1)
 )//
 
 CREATE TABLE IF NOT EXISTS tblState (
     StateId INT AUTO_INCREMENT PRIMARY KEY,
-    StateName VARCHAR(200) NOT NULL,
+    StateName VARCHAR(200),
     CountryId INT,
     Description VARCHAR(500),
-    IsActive TINYINT(1) NOT NULL DEFAULT 1
+    IsActive TINYINT(1)
 )//
 
 CREATE TABLE IF NOT EXISTS tblCity (
     CityId INT AUTO_INCREMENT PRIMARY KEY,
-    CityName VARCHAR(200) NOT NULL,
+    CityName VARCHAR(200),
     StateId INT,
     Description VARCHAR(500),
-    IsActive TINYINT(1) NOT NULL DEFAULT 1
+    IsActive TINYINT(1)
 )//
 
-CREATE OR REPLACE PROCEDURE uspCountry(OpType VARCHAR(50), CountryId INT, CountryName VARCHAR(200),
-    Description VARCHAR(500), CountryCode VARCHAR(20), IsActive TINYINT(1), Search VARCHAR(200))
+CREATE OR REPLACE PROCEDURE uspCountry(OpType VARCHAR(50), CountryId INT, CountryName VARCHAR(200), Description VARCHAR(500),
+    CountryCode VARCHAR(20), IsActive TINYINT(1), Search VARCHAR(200))
 BEGIN
     DECLARE vExists TINYINT(1);
     CASE OpType
     WHEN 'Insert' THEN
         INSERT INTO tblCountry (CountryName, Description, CountryCode, IsActive)
-        VALUES (CountryName, Description, CountryCode, IFNULL(IsActive, 1));
+        VALUES (CountryName, Description, CountryCode, IsActive);
         SELECT LAST_INSERT_ID();
     WHEN 'Update' THEN
-        UPDATE tblCountry c SET c.CountryName = CountryName, c.Description = Description,
-            c.CountryCode = CountryCode, c.IsActive = IFNULL(IsActive, 1)
+        UPDATE tblCountry c SET c.CountryName = CountryName, c.Description = Description, c.CountryCode = CountryCode,
+            c.IsActive = IsActive
         WHERE c.CountryId = CountryId;
         SELECT CountryId;
     WHEN 'Delete' THEN
@@ -51,29 +52,29 @@ BEGIN
         SELECT c.CountryId, c.CountryName FROM tblCountry c
         WHERE c.CountryName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY c.CountryName;
     WHEN 'IsExists' THEN
-        SET vExists = EXISTS (SELECT 1 FROM tblCountry c WHERE c.CountryName = CountryName AND c.CountryId <> CountryId);
+        SET vExists = EXISTS (SELECT 1 FROM tblCountry c WHERE c.CountryId <> IFNULL(CountryId, 0) AND c.CountryName = CountryName);
         SELECT vExists AS IsExists;
     END CASE;
 END//
 
 CREATE OR REPLACE PROCEDURE uspCountrySearch(OpType VARCHAR(50), SearchBy VARCHAR(200))
 BEGIN
-    SELECT * FROM tblCountry c
-    WHERE c.CountryName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY c.CountryName;
+    SELECT c.* FROM tblCountry c
+        WHERE c.CountryName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY c.CountryName;
 END//
 
-CREATE OR REPLACE PROCEDURE uspState(OpType VARCHAR(50), StateId INT, StateName VARCHAR(200), CountryId INT,
-    Description VARCHAR(500), IsActive TINYINT(1), Search VARCHAR(200))
+CREATE OR REPLACE PROCEDURE uspState(OpType VARCHAR(50), StateId INT, StateName VARCHAR(200), CountryId INT, Description VARCHAR(500),
+    IsActive TINYINT(1), Search VARCHAR(200))
 BEGIN
     DECLARE vExists TINYINT(1);
     CASE OpType
     WHEN 'Insert' THEN
         INSERT INTO tblState (StateName, CountryId, Description, IsActive)
-        VALUES (StateName, CountryId, Description, IFNULL(IsActive, 1));
+        VALUES (StateName, CountryId, Description, IsActive);
         SELECT LAST_INSERT_ID();
     WHEN 'Update' THEN
         UPDATE tblState s SET s.StateName = StateName, s.CountryId = CountryId, s.Description = Description,
-            s.IsActive = IFNULL(IsActive, 1)
+            s.IsActive = IsActive
         WHERE s.StateId = StateId;
         SELECT StateId;
     WHEN 'Delete' THEN
@@ -82,13 +83,12 @@ BEGIN
     WHEN 'S' THEN
         SELECT * FROM tblState s WHERE s.StateId = StateId;
     WHEN 'GetAllState' THEN
-        SELECT s.*, c.CountryName FROM tblState s LEFT JOIN tblCountry c ON c.CountryId = s.CountryId
-        ORDER BY s.StateName;
+        SELECT s.*, c.CountryName FROM tblState s LEFT JOIN tblCountry c ON c.CountryId = s.CountryId ORDER BY s.StateName;
     WHEN 'GD' THEN
         SELECT s.StateId, s.StateName FROM tblState s
         WHERE s.StateName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY s.StateName;
     WHEN 'IsExists' THEN
-        SET vExists = EXISTS (SELECT 1 FROM tblState s WHERE s.StateName = StateName AND s.StateId <> StateId);
+        SET vExists = EXISTS (SELECT 1 FROM tblState s WHERE s.StateId <> IFNULL(StateId, 0) AND s.StateName = StateName);
         SELECT vExists AS IsExists;
     END CASE;
 END//
@@ -96,21 +96,21 @@ END//
 CREATE OR REPLACE PROCEDURE uspStateSearch(OpType VARCHAR(50), SearchBy VARCHAR(200))
 BEGIN
     SELECT s.*, c.CountryName FROM tblState s LEFT JOIN tblCountry c ON c.CountryId = s.CountryId
-    WHERE s.StateName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY s.StateName;
+        WHERE s.StateName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY s.StateName;
 END//
 
-CREATE OR REPLACE PROCEDURE uspCity(OpType VARCHAR(50), CityId INT, CityName VARCHAR(200), StateId INT,
-    Description VARCHAR(500), IsActive TINYINT(1), Search VARCHAR(200))
+CREATE OR REPLACE PROCEDURE uspCity(OpType VARCHAR(50), CityId INT, CityName VARCHAR(200), StateId INT, Description VARCHAR(500),
+    IsActive TINYINT(1), Search VARCHAR(200))
 BEGIN
     DECLARE vExists TINYINT(1);
     CASE OpType
     WHEN 'Insert' THEN
         INSERT INTO tblCity (CityName, StateId, Description, IsActive)
-        VALUES (CityName, StateId, Description, IFNULL(IsActive, 1));
+        VALUES (CityName, StateId, Description, IsActive);
         SELECT LAST_INSERT_ID();
     WHEN 'Update' THEN
         UPDATE tblCity t SET t.CityName = CityName, t.StateId = StateId, t.Description = Description,
-            t.IsActive = IFNULL(IsActive, 1)
+            t.IsActive = IsActive
         WHERE t.CityId = CityId;
         SELECT CityId;
     WHEN 'Delete' THEN
@@ -122,7 +122,7 @@ BEGIN
         SELECT t.CityId, t.CityName FROM tblCity t
         WHERE t.CityName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY t.CityName;
     WHEN 'IsExists' THEN
-        SET vExists = EXISTS (SELECT 1 FROM tblCity t WHERE t.CityName = CityName AND t.CityId <> CityId);
+        SET vExists = EXISTS (SELECT 1 FROM tblCity t WHERE t.CityId <> IFNULL(CityId, 0) AND t.CityName = CityName);
         SELECT vExists AS IsExists;
     END CASE;
 END//
@@ -130,7 +130,554 @@ END//
 CREATE OR REPLACE PROCEDURE uspCitySearch(OpType VARCHAR(50), SearchBy VARCHAR(200))
 BEGIN
     SELECT t.*, s.StateName FROM tblCity t LEFT JOIN tblState s ON s.StateId = t.StateId
-    WHERE t.CityName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY t.CityName;
+        WHERE t.CityName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY t.CityName;
+END//
+
+-- ---------------------------------------------------------------- Subjects
+CREATE TABLE IF NOT EXISTS tblSubject (
+    SubjectId INT AUTO_INCREMENT PRIMARY KEY,
+    SubjectName VARCHAR(200),
+    Description VARCHAR(500),
+    SrNo INT,
+    CreatedBy INT,
+    UpdatedBy INT,
+    DeletedBy INT,
+    IsDeleted TINYINT(1) NOT NULL DEFAULT 0
+)//
+
+CREATE OR REPLACE PROCEDURE uspSubject(OpType VARCHAR(50), SubjectId INT, SubjectName VARCHAR(200), Description VARCHAR(500), SrNo INT,
+    CreatedBy INT, UpdatedBy INT, DeletedBy INT, SearchBy VARCHAR(200), Search VARCHAR(200))
+BEGIN
+    -- Delete marks the row deleted, with DeletedBy; the reads skip deleted rows.
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblSubject (SubjectName, Description, SrNo, CreatedBy, UpdatedBy, DeletedBy)
+        VALUES (SubjectName, Description, SrNo, CreatedBy, UpdatedBy, DeletedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblSubject s SET s.SubjectName = SubjectName, s.Description = Description, s.SrNo = SrNo,
+            s.UpdatedBy = UpdatedBy
+        WHERE s.SubjectId = SubjectId;
+        SELECT SubjectId;
+    WHEN 'Delete' THEN
+        UPDATE tblSubject s SET s.IsDeleted = 1, s.DeletedBy = DeletedBy WHERE s.SubjectId = SubjectId;
+        SELECT SubjectId;
+    WHEN 'SAll' THEN
+        SELECT s.* FROM tblSubject s
+        WHERE s.IsDeleted = 0 AND s.SubjectName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY s.SubjectName;
+    WHEN 'GetDataBySubject' THEN
+        SELECT * FROM tblSubject s WHERE s.IsDeleted = 0 AND s.SubjectName = SubjectName;
+    WHEN 'S' THEN
+        SELECT * FROM tblSubject s WHERE s.SubjectId = SubjectId AND s.IsDeleted = 0;
+    WHEN 'GD' THEN
+        SELECT s.SubjectId, s.SubjectName FROM tblSubject s
+        WHERE s.IsDeleted = 0 AND s.SubjectName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY s.SubjectName;
+    WHEN 'GDSrNo' THEN
+        SELECT s.SubjectId, CAST(s.SrNo AS CHAR) AS SrNo FROM tblSubject s
+        WHERE s.IsDeleted = 0 AND s.SubjectName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY s.SrNo;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblSubject s WHERE s.IsDeleted = 0 AND s.SubjectId <> IFNULL(SubjectId, 0) AND s.SubjectName = SubjectName);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblSubjectExam (
+    SubjectId INT AUTO_INCREMENT PRIMARY KEY,
+    SubjectName VARCHAR(200),
+    Description VARCHAR(500),
+    SrNo INT,
+    CreatedBy INT,
+    UpdatedBy INT,
+    DeletedBy INT,
+    IsDeleted TINYINT(1) NOT NULL DEFAULT 0
+)//
+
+CREATE OR REPLACE PROCEDURE uspSubjectExam(OpType VARCHAR(50), SubjectId INT, SubjectName VARCHAR(200), Description VARCHAR(500), SrNo INT,
+    CreatedBy INT, UpdatedBy INT, DeletedBy INT, SearchBy VARCHAR(200), Search VARCHAR(200))
+BEGIN
+    -- Delete marks the row deleted, with DeletedBy; the reads skip deleted rows.
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblSubjectExam (SubjectName, Description, SrNo, CreatedBy, UpdatedBy, DeletedBy)
+        VALUES (SubjectName, Description, SrNo, CreatedBy, UpdatedBy, DeletedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblSubjectExam s SET s.SubjectName = SubjectName, s.Description = Description, s.SrNo = SrNo,
+            s.UpdatedBy = UpdatedBy
+        WHERE s.SubjectId = SubjectId;
+        SELECT SubjectId;
+    WHEN 'Delete' THEN
+        UPDATE tblSubjectExam s SET s.IsDeleted = 1, s.DeletedBy = DeletedBy WHERE s.SubjectId = SubjectId;
+        SELECT SubjectId;
+    WHEN 'SAll' THEN
+        SELECT s.* FROM tblSubjectExam s
+        WHERE s.IsDeleted = 0 AND s.SubjectName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY s.SubjectName;
+    WHEN 'GetDataBySubject' THEN
+        SELECT * FROM tblSubjectExam s WHERE s.IsDeleted = 0 AND s.SubjectName = SubjectName;
+    WHEN 'S' THEN
+        SELECT * FROM tblSubjectExam s WHERE s.SubjectId = SubjectId AND s.IsDeleted = 0;
+    WHEN 'GD' THEN
+        SELECT s.SubjectId, s.SubjectName FROM tblSubjectExam s
+        WHERE s.IsDeleted = 0 AND s.SubjectName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY s.SubjectName;
+    WHEN 'GDSrNo' THEN
+        SELECT s.SubjectId, CAST(s.SrNo AS CHAR) AS SrNo FROM tblSubjectExam s
+        WHERE s.IsDeleted = 0 AND s.SubjectName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY s.SrNo;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblSubjectExam s WHERE s.IsDeleted = 0 AND s.SubjectId <> IFNULL(SubjectId, 0) AND s.SubjectName = SubjectName);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblSubjectMega (
+    SubjectId INT AUTO_INCREMENT PRIMARY KEY,
+    SubjectName VARCHAR(200),
+    Description VARCHAR(500),
+    SrNo INT,
+    CreatedBy INT,
+    UpdatedBy INT,
+    DeletedBy INT,
+    IsDeleted TINYINT(1) NOT NULL DEFAULT 0
+)//
+
+CREATE OR REPLACE PROCEDURE uspSubjectMega(OpType VARCHAR(50), SubjectId INT, SubjectName VARCHAR(200), Description VARCHAR(500), SrNo INT,
+    CreatedBy INT, UpdatedBy INT, DeletedBy INT, SearchBy VARCHAR(200), Search VARCHAR(200))
+BEGIN
+    -- Delete marks the row deleted, with DeletedBy; the reads skip deleted rows.
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblSubjectMega (SubjectName, Description, SrNo, CreatedBy, UpdatedBy, DeletedBy)
+        VALUES (SubjectName, Description, SrNo, CreatedBy, UpdatedBy, DeletedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblSubjectMega s SET s.SubjectName = SubjectName, s.Description = Description, s.SrNo = SrNo,
+            s.UpdatedBy = UpdatedBy
+        WHERE s.SubjectId = SubjectId;
+        SELECT SubjectId;
+    WHEN 'Delete' THEN
+        UPDATE tblSubjectMega s SET s.IsDeleted = 1, s.DeletedBy = DeletedBy WHERE s.SubjectId = SubjectId;
+        SELECT SubjectId;
+    WHEN 'SAll' THEN
+        SELECT s.* FROM tblSubjectMega s
+        WHERE s.IsDeleted = 0 AND s.SubjectName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY s.SubjectName;
+    WHEN 'GetDataBySubject' THEN
+        SELECT * FROM tblSubjectMega s WHERE s.IsDeleted = 0 AND s.SubjectName = SubjectName;
+    WHEN 'S' THEN
+        SELECT * FROM tblSubjectMega s WHERE s.SubjectId = SubjectId AND s.IsDeleted = 0;
+    WHEN 'GD' THEN
+        SELECT s.SubjectId, s.SubjectName FROM tblSubjectMega s
+        WHERE s.IsDeleted = 0 AND s.SubjectName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY s.SubjectName;
+    WHEN 'GDSrNo' THEN
+        SELECT s.SubjectId, CAST(s.SrNo AS CHAR) AS SrNo FROM tblSubjectMega s
+        WHERE s.IsDeleted = 0 AND s.SubjectName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY s.SrNo;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblSubjectMega s WHERE s.IsDeleted = 0 AND s.SubjectId <> IFNULL(SubjectId, 0) AND s.SubjectName = SubjectName);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+-- ---------------------------------------------------------------- Topics
+CREATE TABLE IF NOT EXISTS tblTopic (
+    TopicId INT AUTO_INCREMENT PRIMARY KEY,
+    TopicDescription VARCHAR(200),
+    UnderTopicId INT,
+    TopicSrNo INT,
+    IsActive TINYINT(1),
+    CreatedBy INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspTopic(OpType VARCHAR(50), TopicId INT, TopicDescription VARCHAR(200), UnderTopicId INT, TopicSrNo INT,
+    IsActive TINYINT(1), CreatedBy INT, SearchBy VARCHAR(200), Search VARCHAR(200))
+BEGIN
+    -- A topic sits under the topic UnderTopicId names (0: a main topic).
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblTopic (TopicDescription, UnderTopicId, TopicSrNo, IsActive, CreatedBy)
+        VALUES (TopicDescription, UnderTopicId, TopicSrNo, IsActive, CreatedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblTopic t SET t.TopicDescription = TopicDescription, t.UnderTopicId = UnderTopicId,
+            t.TopicSrNo = TopicSrNo, t.IsActive = IsActive
+        WHERE t.TopicId = TopicId;
+        SELECT TopicId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblTopic WHERE tblTopic.TopicId = TopicId;
+        SELECT TopicId;
+    WHEN 'SAll' THEN
+        SELECT t.*, u.TopicDescription AS UnderTopic FROM tblTopic t LEFT JOIN tblTopic u ON u.TopicId = t.UnderTopicId
+        WHERE t.TopicDescription LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY t.TopicDescription;
+    WHEN 'S' THEN
+        SELECT * FROM tblTopic t WHERE t.TopicId = TopicId;
+    WHEN 'GD' THEN
+        SELECT t.TopicId, t.TopicDescription FROM tblTopic t
+        WHERE t.TopicDescription LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY t.TopicDescription;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblTopic t WHERE t.TopicId <> IFNULL(TopicId, 0) AND t.TopicDescription = TopicDescription);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblLectureTopic (
+    LectureTopicId INT AUTO_INCREMENT PRIMARY KEY,
+    LectureTopicDescription VARCHAR(200),
+    UnderLectureTopicId INT,
+    LectureTopicSrNo INT,
+    IsActive TINYINT(1),
+    CreatedBy INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspLectureTopic(OpType VARCHAR(50), LectureTopicId INT, LectureTopicDescription VARCHAR(200),
+    UnderLectureTopicId INT, LectureTopicSrNo INT, IsActive TINYINT(1), CreatedBy INT,
+    SearchBy VARCHAR(200), Search VARCHAR(200))
+BEGIN
+    -- A topic sits under the topic UnderLectureTopicId names (0: a main topic).
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblLectureTopic (LectureTopicDescription, UnderLectureTopicId, LectureTopicSrNo, IsActive, CreatedBy)
+        VALUES (LectureTopicDescription, UnderLectureTopicId, LectureTopicSrNo, IsActive, CreatedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblLectureTopic t SET t.LectureTopicDescription = LectureTopicDescription,
+            t.UnderLectureTopicId = UnderLectureTopicId, t.LectureTopicSrNo = LectureTopicSrNo,
+            t.IsActive = IsActive
+        WHERE t.LectureTopicId = LectureTopicId;
+        SELECT LectureTopicId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblLectureTopic WHERE tblLectureTopic.LectureTopicId = LectureTopicId;
+        SELECT LectureTopicId;
+    WHEN 'SAll' THEN
+        SELECT t.*, u.LectureTopicDescription AS UnderLectureTopic FROM tblLectureTopic t LEFT JOIN tblLectureTopic u ON u.LectureTopicId = t.UnderLectureTopicId
+        WHERE t.LectureTopicDescription LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY t.LectureTopicDescription;
+    WHEN 'S' THEN
+        SELECT * FROM tblLectureTopic t WHERE t.LectureTopicId = LectureTopicId;
+    WHEN 'GD' THEN
+        SELECT t.LectureTopicId, t.LectureTopicDescription FROM tblLectureTopic t
+        WHERE t.LectureTopicDescription LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY t.LectureTopicDescription;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblLectureTopic t WHERE t.LectureTopicId <> IFNULL(LectureTopicId, 0) AND t.LectureTopicDescription = LectureTopicDescription);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+-- ---------------------------------------------------------------- Lecture groups, notes groups, notes and videos
+CREATE TABLE IF NOT EXISTS tblLectureGroup (
+    LectureGroupId INT AUTO_INCREMENT PRIMARY KEY,
+    LectureGroupName VARCHAR(200)
+)//
+
+CREATE OR REPLACE PROCEDURE uspLectureGroup(OpType VARCHAR(50), LectureGroupId INT, LectureGroupName VARCHAR(200), SearchBy VARCHAR(200),
+    Search VARCHAR(200))
+BEGIN
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblLectureGroup (LectureGroupName)
+        VALUES (LectureGroupName);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblLectureGroup g SET g.LectureGroupName = LectureGroupName
+        WHERE g.LectureGroupId = LectureGroupId;
+        SELECT LectureGroupId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblLectureGroup WHERE tblLectureGroup.LectureGroupId = LectureGroupId;
+        SELECT LectureGroupId;
+    WHEN 'SAll' THEN
+        SELECT g.* FROM tblLectureGroup g
+        WHERE g.LectureGroupName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY g.LectureGroupName;
+    WHEN 'S' THEN
+        SELECT * FROM tblLectureGroup g WHERE g.LectureGroupId = LectureGroupId;
+    WHEN 'GD' THEN
+        SELECT g.LectureGroupId, g.LectureGroupName FROM tblLectureGroup g
+        WHERE g.LectureGroupName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY g.LectureGroupName;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblNotesGroup (
+    NotesGroupId INT AUTO_INCREMENT PRIMARY KEY,
+    NotesGroupName VARCHAR(200)
+)//
+
+CREATE OR REPLACE PROCEDURE uspNotesGroup(OpType VARCHAR(50), NotesGroupId INT, NotesGroupName VARCHAR(200), SearchBy VARCHAR(200),
+    Search VARCHAR(200))
+BEGIN
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblNotesGroup (NotesGroupName)
+        VALUES (NotesGroupName);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblNotesGroup g SET g.NotesGroupName = NotesGroupName
+        WHERE g.NotesGroupId = NotesGroupId;
+        SELECT NotesGroupId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblNotesGroup WHERE tblNotesGroup.NotesGroupId = NotesGroupId;
+        SELECT NotesGroupId;
+    WHEN 'SAll' THEN
+        SELECT g.* FROM tblNotesGroup g
+        WHERE g.NotesGroupName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY g.NotesGroupName;
+    WHEN 'S' THEN
+        SELECT * FROM tblNotesGroup g WHERE g.NotesGroupId = NotesGroupId;
+    WHEN 'GD' THEN
+        SELECT g.NotesGroupId, g.NotesGroupName FROM tblNotesGroup g
+        WHERE g.NotesGroupName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY g.NotesGroupName;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblNotes (
+    NotesId INT AUTO_INCREMENT PRIMARY KEY,
+    NotesDescription TEXT,
+    Category VARCHAR(200),
+    TopicId INT,
+    SrNo INT,
+    IsActive TINYINT(1),
+    CreatedBy INT,
+    AvailableTo VARCHAR(200),
+    NotesGroupId INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspNotes(OpType VARCHAR(50), NotesId INT, NotesDescription TEXT, Category VARCHAR(200), TopicId INT, SrNo INT,
+    IsActive TINYINT(1), CreatedBy INT, AvailableTo VARCHAR(200), NotesGroupId INT,
+    Search VARCHAR(200))
+BEGIN
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblNotes (NotesDescription, Category, TopicId, SrNo, IsActive, CreatedBy, AvailableTo, NotesGroupId)
+        VALUES (NotesDescription, Category, TopicId, SrNo, IsActive, CreatedBy, AvailableTo, NotesGroupId);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblNotes n SET n.NotesDescription = NotesDescription, n.Category = Category, n.TopicId = TopicId,
+            n.SrNo = SrNo, n.IsActive = IsActive, n.AvailableTo = AvailableTo,
+            n.NotesGroupId = NotesGroupId
+        WHERE n.NotesId = NotesId;
+        SELECT NotesId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblNotes WHERE tblNotes.NotesId = NotesId;
+        SELECT NotesId;
+    WHEN 'S' THEN
+        SELECT * FROM tblNotes n WHERE n.NotesId = NotesId;
+    WHEN 'GD' THEN
+        SELECT n.NotesId, n.NotesDescription FROM tblNotes n
+        WHERE n.NotesDescription LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY n.NotesDescription;
+    END CASE;
+END//
+
+CREATE OR REPLACE PROCEDURE uspNotesSearch(OpType VARCHAR(50), SearchBy VARCHAR(200))
+BEGIN
+    SELECT n.*, t.TopicDescription, g.NotesGroupName FROM tblNotes n LEFT JOIN tblTopic t ON t.TopicId = n.TopicId LEFT JOIN tblNotesGroup g ON g.NotesGroupId = n.NotesGroupId
+        WHERE n.NotesDescription LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY n.NotesDescription;
+END//
+
+CREATE TABLE IF NOT EXISTS tblVideo (
+    VideoId INT AUTO_INCREMENT PRIMARY KEY,
+    SrNo INT,
+    LectureTopicId INT,
+    AttachType VARCHAR(200),
+    VideoURL VARCHAR(500),
+    VideoDescription VARCHAR(500),
+    IsActive TINYINT(1),
+    CreatedBy INT,
+    AvailableTo VARCHAR(200)
+)//
+
+CREATE OR REPLACE PROCEDURE uspVideo(OpType VARCHAR(50), VideoId INT, SrNo INT, LectureTopicId INT, AttachType VARCHAR(200),
+    VideoURL VARCHAR(500), VideoDescription VARCHAR(500), IsActive TINYINT(1), CreatedBy INT,
+    AvailableTo VARCHAR(200), Search VARCHAR(200))
+BEGIN
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblVideo (SrNo, LectureTopicId, AttachType, VideoURL, VideoDescription, IsActive, CreatedBy, AvailableTo)
+        VALUES (SrNo, LectureTopicId, AttachType, VideoURL, VideoDescription, IsActive, CreatedBy, AvailableTo);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblVideo v SET v.SrNo = SrNo, v.LectureTopicId = LectureTopicId, v.AttachType = AttachType,
+            v.VideoURL = VideoURL, v.VideoDescription = VideoDescription, v.IsActive = IsActive,
+            v.AvailableTo = AvailableTo
+        WHERE v.VideoId = VideoId;
+        SELECT VideoId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblVideo WHERE tblVideo.VideoId = VideoId;
+        SELECT VideoId;
+    WHEN 'S' THEN
+        SELECT * FROM tblVideo v WHERE v.VideoId = VideoId;
+    WHEN 'GD' THEN
+        SELECT v.VideoId, v.VideoDescription FROM tblVideo v
+        WHERE v.VideoDescription LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY v.VideoDescription;
+    END CASE;
+END//
+
+CREATE OR REPLACE PROCEDURE uspVideoSearch(OpType VARCHAR(50), SearchBy VARCHAR(200))
+BEGIN
+    SELECT v.*, t.LectureTopicDescription FROM tblVideo v LEFT JOIN tblLectureTopic t ON t.LectureTopicId = v.LectureTopicId
+        WHERE v.VideoDescription LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY v.VideoDescription;
+END//
+
+-- ---------------------------------------------------------------- Questions
+CREATE TABLE IF NOT EXISTS tblQuestion (
+    QuestionId INT AUTO_INCREMENT PRIMARY KEY,
+    SubjectId INT,
+    Question TEXT,
+    IsImage TINYINT(1),
+    ImageURL VARCHAR(500),
+    Option1 VARCHAR(500),
+    Option2 VARCHAR(500),
+    Option3 VARCHAR(500),
+    Option4 VARCHAR(500),
+    RightAnswer VARCHAR(200),
+    TopicId INT,
+    IsFreePaid TINYINT(1),
+    IsUserType TINYINT(1),
+    IsActive TINYINT(1),
+    CreatedBy INT,
+    UpdatedBy INT,
+    DeletedBy INT,
+    IsDeleted TINYINT(1) NOT NULL DEFAULT 0
+)//
+
+CREATE OR REPLACE PROCEDURE uspQuestion(OpType VARCHAR(50), QuestionId INT, SubjectId INT, Question TEXT, IsImage TINYINT(1),
+    ImageURL VARCHAR(500), Option1 VARCHAR(500), Option2 VARCHAR(500), Option3 VARCHAR(500),
+    Option4 VARCHAR(500), RightAnswer VARCHAR(200), TopicId INT, IsFreePaid TINYINT(1),
+    IsUserType TINYINT(1), IsActive TINYINT(1), CreatedBy INT, UpdatedBy INT, DeletedBy INT,
+    Search VARCHAR(200))
+BEGIN
+    -- Delete marks the row deleted, with DeletedBy; the reads skip deleted rows. IsExists: the same question in the same subject.
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblQuestion (SubjectId, Question, IsImage, ImageURL, Option1, Option2, Option3, Option4, RightAnswer, TopicId, IsFreePaid, IsUserType, IsActive, CreatedBy, UpdatedBy, DeletedBy)
+        VALUES (SubjectId, Question, IsImage, ImageURL, Option1, Option2, Option3, Option4, RightAnswer, TopicId, IsFreePaid, IsUserType, IsActive, CreatedBy, UpdatedBy, DeletedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblQuestion q SET q.SubjectId = SubjectId, q.Question = Question, q.IsImage = IsImage, q.ImageURL = ImageURL,
+            q.Option1 = Option1, q.Option2 = Option2, q.Option3 = Option3, q.Option4 = Option4,
+            q.RightAnswer = RightAnswer, q.TopicId = TopicId, q.IsFreePaid = IsFreePaid,
+            q.IsUserType = IsUserType, q.IsActive = IsActive, q.UpdatedBy = UpdatedBy
+        WHERE q.QuestionId = QuestionId;
+        SELECT QuestionId;
+    WHEN 'Delete' THEN
+        UPDATE tblQuestion q SET q.IsDeleted = 1, q.DeletedBy = DeletedBy WHERE q.QuestionId = QuestionId;
+        SELECT QuestionId;
+    WHEN 'SAll' THEN
+        SELECT q.* FROM tblQuestion q WHERE q.IsDeleted = 0 ORDER BY q.QuestionId;
+    WHEN 'S' THEN
+        SELECT * FROM tblQuestion q WHERE q.QuestionId = QuestionId AND q.IsDeleted = 0;
+    WHEN 'GD' THEN
+        SELECT q.QuestionId, q.Question FROM tblQuestion q
+        WHERE q.IsDeleted = 0 AND q.Question LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY q.Question;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblQuestion q WHERE q.IsDeleted = 0 AND q.QuestionId <> IFNULL(QuestionId, 0) AND q.SubjectId = SubjectId AND q.Question = Question);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblQuestionExam (
+    QuestionId INT AUTO_INCREMENT PRIMARY KEY,
+    SubjectId INT,
+    Question TEXT,
+    IsImage TINYINT(1),
+    ImageURL VARCHAR(500),
+    Option1 VARCHAR(500),
+    Option2 VARCHAR(500),
+    Option3 VARCHAR(500),
+    Option4 VARCHAR(500),
+    RightAnswer VARCHAR(200),
+    SrNo INT,
+    IsActive TINYINT(1),
+    CreatedBy INT,
+    UpdatedBy INT,
+    DeletedBy INT,
+    IsDeleted TINYINT(1) NOT NULL DEFAULT 0
+)//
+
+CREATE OR REPLACE PROCEDURE uspQuestionExam(OpType VARCHAR(50), QuestionId INT, SubjectId INT, Question TEXT, IsImage TINYINT(1),
+    ImageURL VARCHAR(500), Option1 VARCHAR(500), Option2 VARCHAR(500), Option3 VARCHAR(500),
+    Option4 VARCHAR(500), RightAnswer VARCHAR(200), SrNo INT, IsActive TINYINT(1), CreatedBy INT,
+    UpdatedBy INT, DeletedBy INT, Search VARCHAR(200))
+BEGIN
+    -- Delete marks the row deleted, with DeletedBy; the reads skip deleted rows. IsExists: the same question in the same subject.
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblQuestionExam (SubjectId, Question, IsImage, ImageURL, Option1, Option2, Option3, Option4, RightAnswer, SrNo, IsActive, CreatedBy, UpdatedBy, DeletedBy)
+        VALUES (SubjectId, Question, IsImage, ImageURL, Option1, Option2, Option3, Option4, RightAnswer, SrNo, IsActive, CreatedBy, UpdatedBy, DeletedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblQuestionExam q SET q.SubjectId = SubjectId, q.Question = Question, q.IsImage = IsImage, q.ImageURL = ImageURL,
+            q.Option1 = Option1, q.Option2 = Option2, q.Option3 = Option3, q.Option4 = Option4,
+            q.RightAnswer = RightAnswer, q.SrNo = SrNo, q.IsActive = IsActive,
+            q.UpdatedBy = UpdatedBy
+        WHERE q.QuestionId = QuestionId;
+        SELECT QuestionId;
+    WHEN 'Delete' THEN
+        UPDATE tblQuestionExam q SET q.IsDeleted = 1, q.DeletedBy = DeletedBy WHERE q.QuestionId = QuestionId;
+        SELECT QuestionId;
+    WHEN 'SAll' THEN
+        SELECT q.* FROM tblQuestionExam q WHERE q.IsDeleted = 0 ORDER BY q.QuestionId;
+    WHEN 'S' THEN
+        SELECT * FROM tblQuestionExam q WHERE q.QuestionId = QuestionId AND q.IsDeleted = 0;
+    WHEN 'GD' THEN
+        SELECT q.QuestionId, q.Question FROM tblQuestionExam q
+        WHERE q.IsDeleted = 0 AND q.Question LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY q.Question;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblQuestionExam q WHERE q.IsDeleted = 0 AND q.QuestionId <> IFNULL(QuestionId, 0) AND q.SubjectId = SubjectId AND q.Question = Question);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblQuestionMega (
+    QuestionId INT AUTO_INCREMENT PRIMARY KEY,
+    SubjectId INT,
+    Question TEXT,
+    IsImage TINYINT(1),
+    ImageURL VARCHAR(500),
+    Option1 VARCHAR(500),
+    Option2 VARCHAR(500),
+    Option3 VARCHAR(500),
+    Option4 VARCHAR(500),
+    RightAnswer VARCHAR(200),
+    SrNo INT,
+    IsActive TINYINT(1),
+    CreatedBy INT,
+    UpdatedBy INT,
+    DeletedBy INT,
+    IsDeleted TINYINT(1) NOT NULL DEFAULT 0
+)//
+
+CREATE OR REPLACE PROCEDURE uspQuestionMega(OpType VARCHAR(50), QuestionId INT, SubjectId INT, Question TEXT, IsImage TINYINT(1),
+    ImageURL VARCHAR(500), Option1 VARCHAR(500), Option2 VARCHAR(500), Option3 VARCHAR(500),
+    Option4 VARCHAR(500), RightAnswer VARCHAR(200), SrNo INT, IsActive TINYINT(1), CreatedBy INT,
+    UpdatedBy INT, DeletedBy INT, Search VARCHAR(200))
+BEGIN
+    -- Delete marks the row deleted, with DeletedBy; the reads skip deleted rows. IsExists: the same question in the same subject.
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblQuestionMega (SubjectId, Question, IsImage, ImageURL, Option1, Option2, Option3, Option4, RightAnswer, SrNo, IsActive, CreatedBy, UpdatedBy, DeletedBy)
+        VALUES (SubjectId, Question, IsImage, ImageURL, Option1, Option2, Option3, Option4, RightAnswer, SrNo, IsActive, CreatedBy, UpdatedBy, DeletedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblQuestionMega q SET q.SubjectId = SubjectId, q.Question = Question, q.IsImage = IsImage, q.ImageURL = ImageURL,
+            q.Option1 = Option1, q.Option2 = Option2, q.Option3 = Option3, q.Option4 = Option4,
+            q.RightAnswer = RightAnswer, q.SrNo = SrNo, q.IsActive = IsActive,
+            q.UpdatedBy = UpdatedBy
+        WHERE q.QuestionId = QuestionId;
+        SELECT QuestionId;
+    WHEN 'Delete' THEN
+        UPDATE tblQuestionMega q SET q.IsDeleted = 1, q.DeletedBy = DeletedBy WHERE q.QuestionId = QuestionId;
+        SELECT QuestionId;
+    WHEN 'SAll' THEN
+        SELECT q.* FROM tblQuestionMega q WHERE q.IsDeleted = 0 ORDER BY q.QuestionId;
+    WHEN 'S' THEN
+        SELECT * FROM tblQuestionMega q WHERE q.QuestionId = QuestionId AND q.IsDeleted = 0;
+    WHEN 'GD' THEN
+        SELECT q.QuestionId, q.Question FROM tblQuestionMega q
+        WHERE q.IsDeleted = 0 AND q.Question LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY q.Question;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblQuestionMega q WHERE q.IsDeleted = 0 AND q.QuestionId <> IFNULL(QuestionId, 0) AND q.SubjectId = SubjectId AND q.Question = Question);
+        SELECT vExists AS IsExists;
+    END CASE;
 END//
 
 DELIMITER ;

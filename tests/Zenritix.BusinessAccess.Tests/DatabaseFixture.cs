@@ -40,7 +40,7 @@ namespace Zenritix.BusinessAccess.Tests
         public static void Cycle(Func<ZenritixOperations, int> execute, Action<int> setId, Action<string> setName,
             Func<int, DataTable> read, string nameColumn, Func<string, DataTable> list = null,
             Func<string, DataTable> dropDown = null, string label = null, Func<int, string, bool> exists = null,
-            string name = null)
+            Action<int, string> more = null, string name = null)
         {
             name = name ?? Fresh("N");
             setId(0);
@@ -63,6 +63,8 @@ namespace Zenritix.BusinessAccess.Tests
                 Assert.True(exists(0, name));
                 Assert.False(exists(id, name));
             }
+            if (more != null)
+                more(id, name);
             setId(id);
             setName(name + "u");
             Assert.Equal(id, execute(ZenritixOperations.Update));

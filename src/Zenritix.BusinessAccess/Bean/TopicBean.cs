@@ -41,7 +41,7 @@ namespace Zenritix.BusinessAccess.Bean
             hashtable.Add("@OpType", "IsExists");
             hashtable.Add("@TopicId", TopicId);
             hashtable.Add("@TopicDescription", TopicDescription);
-            DataTable dt = BeanHelper.DBHelper.FillTable("uspSubject", hashtable, false);
+            DataTable dt = BeanHelper.DBHelper.FillTable("uspTopic", hashtable, false);
             return dt != null && dt.Rows.Count > 0 && Convert.ToBoolean(dt.Rows[0][0]);
         }
 
