@@ -680,4 +680,522 @@ BEGIN
     END CASE;
 END//
 
+-- ---------------------------------------------------------------- Quiz types and quizzes
+CREATE TABLE IF NOT EXISTS tblQuizType (
+    QuizTypeId INT AUTO_INCREMENT PRIMARY KEY,
+    Category VARCHAR(200),
+    QuizTypeName VARCHAR(200),
+    Factor DECIMAL(18,2),
+    TotalQuestion INT,
+    QuizPrice DECIMAL(18,2),
+    QuizWinningPrice DECIMAL(18,2),
+    IntervalSecond INT,
+    IsActive TINYINT(1),
+    CreatedBy INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspQuizType(OpType VARCHAR(50), QuizTypeId INT, Category VARCHAR(200), QuizTypeName VARCHAR(200),
+    Factor DECIMAL(18,2), TotalQuestion INT, QuizPrice DECIMAL(18,2), QuizWinningPrice DECIMAL(18,2),
+    IntervalSecond INT, IsActive TINYINT(1), CreatedBy INT, SearchBy VARCHAR(200),
+    Search VARCHAR(200), Name VARCHAR(200))
+BEGIN
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblQuizType (Category, QuizTypeName, Factor, TotalQuestion, QuizPrice, QuizWinningPrice, IntervalSecond, IsActive, CreatedBy)
+        VALUES (Category, QuizTypeName, Factor, TotalQuestion, QuizPrice, QuizWinningPrice, IntervalSecond, IsActive, CreatedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblQuizType q SET q.Category = Category, q.QuizTypeName = QuizTypeName, q.Factor = Factor,
+            q.TotalQuestion = TotalQuestion, q.QuizPrice = QuizPrice,
+            q.QuizWinningPrice = QuizWinningPrice, q.IntervalSecond = IntervalSecond,
+            q.IsActive = IsActive
+        WHERE q.QuizTypeId = QuizTypeId;
+        SELECT QuizTypeId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblQuizType WHERE tblQuizType.QuizTypeId = QuizTypeId;
+        SELECT QuizTypeId;
+    WHEN 'SAll' THEN
+        SELECT q.* FROM tblQuizType q
+        WHERE q.QuizTypeName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY q.QuizTypeName;
+    WHEN 'S' THEN
+        SELECT * FROM tblQuizType q WHERE q.QuizTypeId = QuizTypeId;
+    WHEN 'GD' THEN
+        SELECT q.QuizTypeId, q.QuizTypeName FROM tblQuizType q
+        WHERE q.QuizTypeName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY q.QuizTypeName;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblQuizType q WHERE q.QuizTypeId <> IFNULL(QuizTypeId, 0) AND q.QuizTypeName = Name);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblQuizType_Subject (
+    QuizType_SubjectId INT AUTO_INCREMENT PRIMARY KEY,
+    QuizTypeId INT,
+    SrNo INT,
+    SubjectId INT,
+    TotalQuestion INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspQuizType_Subject(OpType VARCHAR(50), QuizType_SubjectId INT, QuizTypeId INT, SrNo INT, SubjectId INT,
+    TotalQuestion INT, SearchBy VARCHAR(200))
+BEGIN
+    -- S: the subjects of the quiz type QuizTypeId.
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblQuizType_Subject (QuizTypeId, SrNo, SubjectId, TotalQuestion)
+        VALUES (QuizTypeId, SrNo, SubjectId, TotalQuestion);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblQuizType_Subject qs SET qs.QuizTypeId = QuizTypeId, qs.SrNo = SrNo, qs.SubjectId = SubjectId,
+            qs.TotalQuestion = TotalQuestion
+        WHERE qs.QuizType_SubjectId = QuizType_SubjectId;
+        SELECT QuizType_SubjectId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblQuizType_Subject WHERE tblQuizType_Subject.QuizType_SubjectId = QuizType_SubjectId;
+        SELECT QuizType_SubjectId;
+    WHEN 'S' THEN
+        SELECT qs.*, s.SubjectName FROM tblQuizType_Subject qs LEFT JOIN tblSubject s ON s.SubjectId = qs.SubjectId
+        WHERE qs.QuizTypeId = QuizTypeId ORDER BY qs.SrNo;
+    WHEN 'SAll' THEN
+        SELECT qs.*, q.QuizTypeName, s.SubjectName FROM tblQuizType_Subject qs
+        LEFT JOIN tblQuizType q ON q.QuizTypeId = qs.QuizTypeId LEFT JOIN tblSubject s ON s.SubjectId = qs.SubjectId
+        WHERE CONCAT_WS(' ', q.QuizTypeName, s.SubjectName) LIKE CONCAT('%', IFNULL(SearchBy, ''), '%')
+        ORDER BY q.QuizTypeName, qs.SrNo;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblUser (
+    UserId INT AUTO_INCREMENT PRIMARY KEY,
+    UserName VARCHAR(200),
+    EmailId VARCHAR(200),
+    MobileNo VARCHAR(20),
+    Password VARCHAR(200),
+    RegisteredBy VARCHAR(200),
+    IsActive TINYINT(1)
+)//
+
+CREATE TABLE IF NOT EXISTS tblQuiz (
+    QuizId INT AUTO_INCREMENT PRIMARY KEY,
+    QuizTypeId INT,
+    FinishedOn DATETIME
+)//
+
+CREATE TABLE IF NOT EXISTS tblQuizUser (
+    QuizUserId INT AUTO_INCREMENT PRIMARY KEY,
+    QuizId INT,
+    UserId INT,
+    JoinedOn DATETIME
+)//
+
+CREATE TABLE IF NOT EXISTS tblQuizResult (
+    QuizResultId INT AUTO_INCREMENT PRIMARY KEY,
+    QuizId INT,
+    UserId INT,
+    RightAnswer INT,
+    WrongAnswer INT,
+    Score DECIMAL(18,2)
+)//
+
+CREATE OR REPLACE PROCEDURE uspQuiz(OpType VARCHAR(50), QuizId INT, QuizTypeId INT, FinishedOn DATETIME)
+BEGIN
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblQuiz (QuizTypeId, FinishedOn)
+        VALUES (QuizTypeId, FinishedOn);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblQuiz z SET z.QuizTypeId = QuizTypeId, z.FinishedOn = FinishedOn
+        WHERE z.QuizId = QuizId;
+        SELECT QuizId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblQuiz WHERE tblQuiz.QuizId = QuizId;
+        SELECT QuizId;
+    END CASE;
+END//
+
+CREATE OR REPLACE PROCEDURE uspQuizSearch(SearchBy VARCHAR(200))
+BEGIN
+    SELECT z.*, q.QuizTypeName FROM tblQuiz z LEFT JOIN tblQuizType q ON q.QuizTypeId = z.QuizTypeId
+    WHERE q.QuizTypeName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY z.QuizId;
+END//
+
+CREATE OR REPLACE PROCEDURE uspQuizUserSearch(SearchBy VARCHAR(200))
+BEGIN
+    -- The quizzes' users, by quiz type or user name.
+    SELECT x.QuizUserId, x.QuizId, x.UserId, x.JoinedOn, q.QuizTypeName, u.UserName FROM tblQuizUser x
+    JOIN tblQuiz z ON z.QuizId = x.QuizId LEFT JOIN tblQuizType q ON q.QuizTypeId = z.QuizTypeId
+    LEFT JOIN tblUser u ON u.UserId = x.UserId
+    WHERE CONCAT_WS(' ', q.QuizTypeName, u.UserName) LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY x.QuizId, x.UserId;
+END//
+
+CREATE OR REPLACE PROCEDURE uspQuizResultSearch(SearchBy VARCHAR(200))
+BEGIN
+    -- The quizzes' results, by quiz type or user name.
+    SELECT x.QuizResultId, x.QuizId, x.UserId, x.RightAnswer, x.WrongAnswer, x.Score, q.QuizTypeName, u.UserName FROM tblQuizResult x
+    JOIN tblQuiz z ON z.QuizId = x.QuizId LEFT JOIN tblQuizType q ON q.QuizTypeId = z.QuizTypeId
+    LEFT JOIN tblUser u ON u.UserId = x.UserId
+    WHERE CONCAT_WS(' ', q.QuizTypeName, u.UserName) LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY x.QuizId, x.UserId;
+END//
+
+-- ---------------------------------------------------------------- Exams
+CREATE TABLE IF NOT EXISTS tblExam (
+    ExamId INT AUTO_INCREMENT PRIMARY KEY,
+    ExamName VARCHAR(200),
+    Description VARCHAR(500),
+    SrNo INT,
+    ExamAmount DECIMAL(18,2),
+    Instruction TEXT,
+    CreatedBy INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspExam(OpType VARCHAR(50), ExamId INT, ExamName VARCHAR(200), Description VARCHAR(500), SrNo INT,
+    ExamAmount DECIMAL(18,2), Instruction TEXT, CreatedBy INT, Search VARCHAR(200))
+BEGIN
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblExam (ExamName, Description, SrNo, ExamAmount, Instruction, CreatedBy)
+        VALUES (ExamName, Description, SrNo, ExamAmount, Instruction, CreatedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblExam e SET e.ExamName = ExamName, e.Description = Description, e.SrNo = SrNo,
+            e.ExamAmount = ExamAmount, e.Instruction = Instruction
+        WHERE e.ExamId = ExamId;
+        SELECT ExamId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblExam WHERE tblExam.ExamId = ExamId;
+        SELECT ExamId;
+    WHEN 'S' THEN
+        SELECT * FROM tblExam e WHERE e.ExamId = ExamId;
+    WHEN 'GD' THEN
+        SELECT e.ExamId, e.ExamName FROM tblExam e
+        WHERE e.ExamName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY e.ExamName;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblExam e WHERE e.ExamId <> IFNULL(ExamId, 0) AND e.ExamName = ExamName);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE OR REPLACE PROCEDURE uspExamSearch(OpType VARCHAR(50), SearchBy VARCHAR(200))
+BEGIN
+    SELECT e.* FROM tblExam e
+        WHERE e.ExamName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY e.ExamName;
+END//
+
+CREATE TABLE IF NOT EXISTS tblExamSubject (
+    ExamSubjectId INT AUTO_INCREMENT PRIMARY KEY,
+    ExamId INT,
+    SubjectId INT,
+    TotalAttempt INT,
+    ExamDate DATETIME,
+    RightAnswer DECIMAL(18,2),
+    WrongAnswer DECIMAL(18,2),
+    ExamMinute INT,
+    ExamQuestions INT,
+    StartInstruction TEXT,
+    IsFree TINYINT(1),
+    AvailableTo VARCHAR(200),
+    UserId INT,
+    ExamGroupId INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspExamSubject(OpType VARCHAR(50), ExamSubjectId INT, ExamId INT, SubjectId INT, TotalAttempt INT,
+    ExamDate DATETIME, RightAnswer DECIMAL(18,2), WrongAnswer DECIMAL(18,2), ExamMinute INT,
+    ExamQuestions INT, StartInstruction TEXT, IsFree TINYINT(1), AvailableTo VARCHAR(200),
+    UserId INT, ExamGroupId INT, Search VARCHAR(200))
+BEGIN
+    -- S: the subjects of the exam ExamId; GD: the exams' subjects by name.
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblExamSubject (ExamId, SubjectId, TotalAttempt, ExamDate, RightAnswer, WrongAnswer, ExamMinute, ExamQuestions, StartInstruction, IsFree, AvailableTo, UserId, ExamGroupId)
+        VALUES (ExamId, SubjectId, TotalAttempt, ExamDate, RightAnswer, WrongAnswer, ExamMinute, ExamQuestions, StartInstruction, IsFree, AvailableTo, UserId, ExamGroupId);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblExamSubject es SET es.ExamId = ExamId, es.SubjectId = SubjectId, es.TotalAttempt = TotalAttempt,
+            es.ExamDate = ExamDate, es.RightAnswer = RightAnswer, es.WrongAnswer = WrongAnswer,
+            es.ExamMinute = ExamMinute, es.ExamQuestions = ExamQuestions,
+            es.StartInstruction = StartInstruction, es.IsFree = IsFree,
+            es.AvailableTo = AvailableTo, es.UserId = UserId, es.ExamGroupId = ExamGroupId
+        WHERE es.ExamSubjectId = ExamSubjectId;
+        SELECT ExamSubjectId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblExamSubject WHERE tblExamSubject.ExamSubjectId = ExamSubjectId;
+        SELECT ExamSubjectId;
+    WHEN 'S' THEN
+        SELECT es.*, s.SubjectName FROM tblExamSubject es LEFT JOIN tblSubjectExam s ON s.SubjectId = es.SubjectId
+        WHERE es.ExamId = ExamId ORDER BY es.ExamDate;
+    WHEN 'GD' THEN
+        SELECT es.ExamSubjectId, s.SubjectName FROM tblExamSubject es JOIN tblSubjectExam s ON s.SubjectId = es.SubjectId
+        WHERE s.SubjectName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY s.SubjectName;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblExamSubjectSection (
+    ExamSubjectSectionId INT AUTO_INCREMENT PRIMARY KEY,
+    ExamId INT,
+    SubjectId INT,
+    SectionName VARCHAR(200),
+    FromQuestion INT,
+    ToQuestion INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspExamSubjectSection(OpType VARCHAR(50), ExamSubjectSectionId INT, ExamId INT, SubjectId INT, SectionName VARCHAR(200),
+    FromQuestion INT, ToQuestion INT)
+BEGIN
+    -- S: the sections of subject SubjectId in exam ExamId.
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblExamSubjectSection (ExamId, SubjectId, SectionName, FromQuestion, ToQuestion)
+        VALUES (ExamId, SubjectId, SectionName, FromQuestion, ToQuestion);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblExamSubjectSection x SET x.ExamId = ExamId, x.SubjectId = SubjectId, x.SectionName = SectionName,
+            x.FromQuestion = FromQuestion, x.ToQuestion = ToQuestion
+        WHERE x.ExamSubjectSectionId = ExamSubjectSectionId;
+        SELECT ExamSubjectSectionId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblExamSubjectSection WHERE tblExamSubjectSection.ExamSubjectSectionId = ExamSubjectSectionId;
+        SELECT ExamSubjectSectionId;
+    WHEN 'S' THEN
+        SELECT * FROM tblExamSubjectSection x WHERE x.ExamId = ExamId AND x.SubjectId = SubjectId ORDER BY x.FromQuestion;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblExamQuiz (
+    ExamQuizId INT AUTO_INCREMENT PRIMARY KEY,
+    ExamId INT,
+    UserId INT,
+    SubjectId INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspExamQuiz(OpType VARCHAR(50), ExamQuizId INT, ExamId INT, UserId INT, SubjectId INT)
+BEGIN
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblExamQuiz (ExamId, UserId, SubjectId)
+        VALUES (ExamId, UserId, SubjectId);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblExamQuiz q SET q.ExamId = ExamId, q.UserId = UserId, q.SubjectId = SubjectId
+        WHERE q.ExamQuizId = ExamQuizId;
+        SELECT ExamQuizId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblExamQuiz WHERE tblExamQuiz.ExamQuizId = ExamQuizId;
+        SELECT ExamQuizId;
+    WHEN 'S' THEN
+        SELECT * FROM tblExamQuiz q WHERE q.ExamQuizId = ExamQuizId;
+    END CASE;
+END//
+
+CREATE OR REPLACE PROCEDURE uspExamQuizSearch(OpType VARCHAR(50), SearchBy VARCHAR(200))
+BEGIN
+    -- An exam quiz is found by its exam, subject or user name.
+    SELECT q.*, e.ExamName, s.SubjectName, u.UserName FROM tblExamQuiz q LEFT JOIN tblExam e ON e.ExamId = q.ExamId
+    LEFT JOIN tblSubjectExam s ON s.SubjectId = q.SubjectId LEFT JOIN tblUser u ON u.UserId = q.UserId
+    WHERE CONCAT_WS(' ', e.ExamName, s.SubjectName, u.UserName) LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY q.ExamQuizId;
+END//
+
+CREATE TABLE IF NOT EXISTS tblExamGroup (
+    ExamGroupId INT AUTO_INCREMENT PRIMARY KEY,
+    ExamGroupName VARCHAR(200)
+)//
+
+CREATE OR REPLACE PROCEDURE uspExamGroup(OpType VARCHAR(50), ExamGroupId INT, ExamGroupName VARCHAR(200), SearchBy VARCHAR(200),
+    Search VARCHAR(200))
+BEGIN
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblExamGroup (ExamGroupName)
+        VALUES (ExamGroupName);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblExamGroup g SET g.ExamGroupName = ExamGroupName
+        WHERE g.ExamGroupId = ExamGroupId;
+        SELECT ExamGroupId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblExamGroup WHERE tblExamGroup.ExamGroupId = ExamGroupId;
+        SELECT ExamGroupId;
+    WHEN 'SAll' THEN
+        SELECT g.* FROM tblExamGroup g
+        WHERE g.ExamGroupName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY g.ExamGroupName;
+    WHEN 'S' THEN
+        SELECT * FROM tblExamGroup g WHERE g.ExamGroupId = ExamGroupId;
+    WHEN 'GD' THEN
+        SELECT g.ExamGroupId, g.ExamGroupName FROM tblExamGroup g
+        WHERE g.ExamGroupName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY g.ExamGroupName;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblMegaQuizGroup (
+    MegaQuizGroupId INT AUTO_INCREMENT PRIMARY KEY,
+    MegaQuizGroupName VARCHAR(200)
+)//
+
+CREATE OR REPLACE PROCEDURE uspMegaQuizGroup(OpType VARCHAR(50), MegaQuizGroupId INT, MegaQuizGroupName VARCHAR(200), SearchBy VARCHAR(200),
+    Search VARCHAR(200))
+BEGIN
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblMegaQuizGroup (MegaQuizGroupName)
+        VALUES (MegaQuizGroupName);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblMegaQuizGroup g SET g.MegaQuizGroupName = MegaQuizGroupName
+        WHERE g.MegaQuizGroupId = MegaQuizGroupId;
+        SELECT MegaQuizGroupId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblMegaQuizGroup WHERE tblMegaQuizGroup.MegaQuizGroupId = MegaQuizGroupId;
+        SELECT MegaQuizGroupId;
+    WHEN 'SAll' THEN
+        SELECT g.* FROM tblMegaQuizGroup g
+        WHERE g.MegaQuizGroupName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY g.MegaQuizGroupName;
+    WHEN 'S' THEN
+        SELECT * FROM tblMegaQuizGroup g WHERE g.MegaQuizGroupId = MegaQuizGroupId;
+    WHEN 'GD' THEN
+        SELECT g.MegaQuizGroupId, g.MegaQuizGroupName FROM tblMegaQuizGroup g
+        WHERE g.MegaQuizGroupName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY g.MegaQuizGroupName;
+    END CASE;
+END//
+
+-- ---------------------------------------------------------------- Mega quizzes
+CREATE TABLE IF NOT EXISTS tblExamMega (
+    MegaExamId INT AUTO_INCREMENT PRIMARY KEY,
+    SubjectId INT,
+    ExamType VARCHAR(200),
+    ExamDate DATETIME,
+    FromSrNo INT,
+    ToSrNo INT,
+    AvailableTo VARCHAR(200),
+    MegaQuizGroupId INT,
+    TotalQuestion INT,
+    ContestOption1 VARCHAR(200),
+    ContestOption2 VARCHAR(200),
+    ContestOption3 VARCHAR(200),
+    ContestOption4 VARCHAR(200),
+    ContestOption5 VARCHAR(200),
+    ContestOption6 VARCHAR(200),
+    ContestOption7 VARCHAR(200),
+    IsEveryDay TINYINT(1)
+)//
+
+CREATE OR REPLACE PROCEDURE uspExamMega(OpType VARCHAR(50), MegaExamId INT, SubjectId INT, ExamType VARCHAR(200), ExamDate DATETIME,
+    FromSrNo INT, ToSrNo INT, AvailableTo VARCHAR(200), MegaQuizGroupId INT, TotalQuestion INT,
+    ContestOption1 VARCHAR(200), ContestOption2 VARCHAR(200), ContestOption3 VARCHAR(200),
+    ContestOption4 VARCHAR(200), ContestOption5 VARCHAR(200), ContestOption6 VARCHAR(200),
+    ContestOption7 VARCHAR(200), IsEveryDay TINYINT(1), SearchBy VARCHAR(200), Search VARCHAR(200))
+BEGIN
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblExamMega (SubjectId, ExamType, ExamDate, FromSrNo, ToSrNo, AvailableTo, MegaQuizGroupId, TotalQuestion, ContestOption1, ContestOption2, ContestOption3, ContestOption4, ContestOption5, ContestOption6, ContestOption7, IsEveryDay)
+        VALUES (SubjectId, ExamType, ExamDate, FromSrNo, ToSrNo, AvailableTo, MegaQuizGroupId, TotalQuestion, ContestOption1, ContestOption2, ContestOption3, ContestOption4, ContestOption5, ContestOption6, ContestOption7, IsEveryDay);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblExamMega m SET m.SubjectId = SubjectId, m.ExamType = ExamType, m.ExamDate = ExamDate,
+            m.FromSrNo = FromSrNo, m.ToSrNo = ToSrNo, m.AvailableTo = AvailableTo,
+            m.MegaQuizGroupId = MegaQuizGroupId, m.TotalQuestion = TotalQuestion,
+            m.ContestOption1 = ContestOption1, m.ContestOption2 = ContestOption2,
+            m.ContestOption3 = ContestOption3, m.ContestOption4 = ContestOption4,
+            m.ContestOption5 = ContestOption5, m.ContestOption6 = ContestOption6,
+            m.ContestOption7 = ContestOption7, m.IsEveryDay = IsEveryDay
+        WHERE m.MegaExamId = MegaExamId;
+        SELECT MegaExamId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblExamMega WHERE tblExamMega.MegaExamId = MegaExamId;
+        SELECT MegaExamId;
+    WHEN 'SAll' THEN
+        SELECT m.*, s.SubjectName FROM tblExamMega m LEFT JOIN tblSubjectMega s ON s.SubjectId = m.SubjectId
+        WHERE m.ExamType LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY m.ExamType;
+    WHEN 'S' THEN
+        SELECT * FROM tblExamMega m WHERE m.MegaExamId = MegaExamId;
+    WHEN 'GD' THEN
+        SELECT m.MegaExamId, m.ExamType FROM tblExamMega m
+        WHERE m.ExamType LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY m.ExamType;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblExamMegaContest (
+    Exam_MegaContestId INT AUTO_INCREMENT PRIMARY KEY,
+    MegaExamId INT,
+    IsFree TINYINT(1),
+    EntryFee DECIMAL(18,2),
+    ZenritixFee DECIMAL(18,2),
+    SpotCount INT,
+    SpotMemberCount INT,
+    WinnerCount INT,
+    WinnerAmount DECIMAL(18,2),
+    IsSingleContest TINYINT(1),
+    TotalQuestion INT,
+    QuestionTimer INT,
+    Rules TEXT,
+    RulesHTML TEXT
+)//
+
+CREATE OR REPLACE PROCEDURE uspExamMegaContest(OpType VARCHAR(50), Exam_MegaContestId INT, MegaExamId INT, IsFree TINYINT(1),
+    EntryFee DECIMAL(18,2), ZenritixFee DECIMAL(18,2), SpotCount INT, SpotMemberCount INT,
+    WinnerCount INT, WinnerAmount DECIMAL(18,2), IsSingleContest TINYINT(1), TotalQuestion INT,
+    QuestionTimer INT, Rules TEXT, RulesHTML TEXT)
+BEGIN
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblExamMegaContest (MegaExamId, IsFree, EntryFee, ZenritixFee, SpotCount, SpotMemberCount, WinnerCount, WinnerAmount, IsSingleContest, TotalQuestion, QuestionTimer, Rules, RulesHTML)
+        VALUES (MegaExamId, IsFree, EntryFee, ZenritixFee, SpotCount, SpotMemberCount, WinnerCount, WinnerAmount, IsSingleContest, TotalQuestion, QuestionTimer, Rules, RulesHTML);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblExamMegaContest c SET c.MegaExamId = MegaExamId, c.IsFree = IsFree, c.EntryFee = EntryFee,
+            c.ZenritixFee = ZenritixFee, c.SpotCount = SpotCount,
+            c.SpotMemberCount = SpotMemberCount, c.WinnerCount = WinnerCount,
+            c.WinnerAmount = WinnerAmount, c.IsSingleContest = IsSingleContest,
+            c.TotalQuestion = TotalQuestion, c.QuestionTimer = QuestionTimer, c.Rules = Rules,
+            c.RulesHTML = RulesHTML
+        WHERE c.Exam_MegaContestId = Exam_MegaContestId;
+        SELECT Exam_MegaContestId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblExamMegaContest WHERE tblExamMegaContest.Exam_MegaContestId = Exam_MegaContestId;
+        SELECT Exam_MegaContestId;
+    WHEN 'S' THEN
+        SELECT * FROM tblExamMegaContest c WHERE c.Exam_MegaContestId = Exam_MegaContestId;
+    END CASE;
+END//
+
+-- ---------------------------------------------------------------- Packages
+CREATE TABLE IF NOT EXISTS tblPackage (
+    PackageId INT AUTO_INCREMENT PRIMARY KEY,
+    PackageName VARCHAR(200),
+    Price DECIMAL(18,2),
+    IsActive TINYINT(1),
+    CreatedBy INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspPackage(OpType VARCHAR(50), PackageId INT, PackageName VARCHAR(200), Price DECIMAL(18,2),
+    IsActive TINYINT(1), CreatedBy INT, SearchBy VARCHAR(200), Search VARCHAR(200),
+    Name VARCHAR(200))
+BEGIN
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblPackage (PackageName, Price, IsActive, CreatedBy)
+        VALUES (PackageName, Price, IsActive, CreatedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblPackage p SET p.PackageName = PackageName, p.Price = Price, p.IsActive = IsActive
+        WHERE p.PackageId = PackageId;
+        SELECT PackageId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblPackage WHERE tblPackage.PackageId = PackageId;
+        SELECT PackageId;
+    WHEN 'SAll' THEN
+        SELECT p.* FROM tblPackage p
+        WHERE p.PackageName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY p.PackageName;
+    WHEN 'S' THEN
+        SELECT * FROM tblPackage p WHERE p.PackageId = PackageId;
+    WHEN 'GD' THEN
+        SELECT p.PackageId, p.PackageName FROM tblPackage p
+        WHERE p.PackageName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY p.PackageName;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblPackage p WHERE p.PackageId <> IFNULL(PackageId, 0) AND p.PackageName = Name);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
 DELIMITER ;
