@@ -1198,4 +1198,402 @@ BEGIN
     END CASE;
 END//
 
+-- ---------------------------------------------------------------- Logins, roles and rights
+CREATE TABLE IF NOT EXISTS tblLogin (
+    LoginId INT AUTO_INCREMENT PRIMARY KEY,
+    LoginName VARCHAR(200),
+    EmailId VARCHAR(200),
+    LoginPassword VARCHAR(200),
+    UserRoleId INT,
+    IsActive TINYINT(1),
+    SubjectId INT,
+    TopicId INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspLogin(OpType VARCHAR(50), LoginId INT, LoginName VARCHAR(200), EmailId VARCHAR(200),
+    LoginPassword VARCHAR(200), UserRoleId INT, IsActive TINYINT(1), SubjectId INT, TopicId INT,
+    Search VARCHAR(200))
+BEGIN
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblLogin (LoginName, EmailId, LoginPassword, UserRoleId, IsActive, SubjectId, TopicId)
+        VALUES (LoginName, EmailId, LoginPassword, UserRoleId, IsActive, SubjectId, TopicId);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblLogin l SET l.LoginName = LoginName, l.EmailId = EmailId, l.LoginPassword = LoginPassword,
+            l.UserRoleId = UserRoleId, l.IsActive = IsActive, l.SubjectId = SubjectId,
+            l.TopicId = TopicId
+        WHERE l.LoginId = LoginId;
+        SELECT LoginId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblLogin WHERE tblLogin.LoginId = LoginId;
+        SELECT LoginId;
+    WHEN 'S' THEN
+        SELECT * FROM tblLogin l WHERE l.LoginId = LoginId;
+    WHEN 'GD' THEN
+        SELECT l.LoginId, l.LoginName FROM tblLogin l
+        WHERE l.LoginName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY l.LoginName;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblLogin l WHERE l.LoginId <> IFNULL(LoginId, 0) AND l.EmailId = EmailId);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE OR REPLACE PROCEDURE uspLoginSearch(SearchBy VARCHAR(200))
+BEGIN
+    -- A login is found by its name or e-mail.
+    SELECT l.*, r.UserRoleName FROM tblLogin l LEFT JOIN tblUserRole r ON r.UserRoleId = l.UserRoleId
+    WHERE CONCAT_WS(' ', l.LoginName, l.EmailId) LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY l.LoginName;
+END//
+
+CREATE TABLE IF NOT EXISTS tblUserRole (
+    UserRoleId INT AUTO_INCREMENT PRIMARY KEY,
+    UserRoleName VARCHAR(200),
+    UserRoleDesc VARCHAR(500),
+    IsActive TINYINT(1)
+)//
+
+CREATE OR REPLACE PROCEDURE uspUserRole(OpType VARCHAR(50), UserRoleId INT, UserRoleName VARCHAR(200), UserRoleDesc VARCHAR(500),
+    IsActive TINYINT(1), Search VARCHAR(200))
+BEGIN
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblUserRole (UserRoleName, UserRoleDesc, IsActive)
+        VALUES (UserRoleName, UserRoleDesc, IsActive);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblUserRole r SET r.UserRoleName = UserRoleName, r.UserRoleDesc = UserRoleDesc, r.IsActive = IsActive
+        WHERE r.UserRoleId = UserRoleId;
+        SELECT UserRoleId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblUserRole WHERE tblUserRole.UserRoleId = UserRoleId;
+        SELECT UserRoleId;
+    WHEN 'S' THEN
+        SELECT * FROM tblUserRole r WHERE r.UserRoleId = UserRoleId;
+    WHEN 'GD' THEN
+        SELECT r.UserRoleId, r.UserRoleName FROM tblUserRole r
+        WHERE r.UserRoleName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY r.UserRoleName;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblUserRole r WHERE r.UserRoleId <> IFNULL(UserRoleId, 0) AND r.UserRoleName = UserRoleName);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE OR REPLACE PROCEDURE uspUserRoleSearch(OpType VARCHAR(50), SearchBy VARCHAR(200))
+BEGIN
+    -- RoleForm: the rights each role holds on each form (menu).
+    CASE OpType
+    WHEN 'SAll' THEN
+        SELECT r.* FROM tblUserRole r
+        WHERE r.UserRoleName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY r.UserRoleName;
+    WHEN 'RoleForm' THEN
+        SELECT r.UserRoleId, r.UserRoleName, g.MenuName, g.IsView, g.IsSave, g.IsUpdate, g.IsDelete, g.IsExport,
+            g.IsPrint, g.IsDownload
+        FROM tblUserRole r JOIN tblUserRights g ON g.UserRoleId = r.UserRoleId
+        WHERE r.UserRoleName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY r.UserRoleName, g.MenuName;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblUserRights (
+    UserRightsId INT AUTO_INCREMENT PRIMARY KEY,
+    UserRoleId INT,
+    MenuName VARCHAR(200),
+    IsView TINYINT(1),
+    IsSave TINYINT(1),
+    IsUpdate TINYINT(1),
+    IsDelete TINYINT(1),
+    IsExport TINYINT(1),
+    IsPrint TINYINT(1),
+    IsDownload TINYINT(1)
+)//
+
+CREATE OR REPLACE PROCEDURE uspUserRights(OpType VARCHAR(50), UserRoleId INT, MenuName VARCHAR(200), IsView TINYINT(1), IsSave TINYINT(1),
+    IsUpdate TINYINT(1), IsDelete TINYINT(1), IsExport TINYINT(1), IsPrint TINYINT(1),
+    IsDownload TINYINT(1))
+BEGIN
+    -- A right is the role's (UserRoleId) on one form (MenuName); S: the rights of the role.
+    DECLARE vId INT;
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblUserRights (UserRoleId, MenuName, IsView, IsSave, IsUpdate, IsDelete, IsExport, IsPrint, IsDownload)
+        VALUES (UserRoleId, MenuName, IsView, IsSave, IsUpdate, IsDelete, IsExport, IsPrint, IsDownload);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblUserRights g SET g.IsView = IsView, g.IsSave = IsSave, g.IsUpdate = IsUpdate, g.IsDelete = IsDelete,
+            g.IsExport = IsExport, g.IsPrint = IsPrint, g.IsDownload = IsDownload
+        WHERE g.UserRoleId = UserRoleId AND g.MenuName = MenuName;
+        SELECT g.UserRightsId FROM tblUserRights g WHERE g.UserRoleId = UserRoleId AND g.MenuName = MenuName;
+    WHEN 'Delete' THEN
+        SET vId = (SELECT g.UserRightsId FROM tblUserRights g WHERE g.UserRoleId = UserRoleId AND g.MenuName = MenuName LIMIT 1);
+        DELETE FROM tblUserRights WHERE tblUserRights.UserRoleId = UserRoleId AND tblUserRights.MenuName = MenuName;
+        SELECT vId;
+    WHEN 'S' THEN
+        SELECT * FROM tblUserRights g WHERE g.UserRoleId = UserRoleId ORDER BY g.MenuName;
+    END CASE;
+END//
+
+CREATE OR REPLACE PROCEDURE uspUserRightsSearch(OpType VARCHAR(50), SearchBy VARCHAR(200))
+BEGIN
+    -- A right is found by its role or form name.
+    SELECT g.*, r.UserRoleName FROM tblUserRights g LEFT JOIN tblUserRole r ON r.UserRoleId = g.UserRoleId
+    WHERE CONCAT_WS(' ', r.UserRoleName, g.MenuName) LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY r.UserRoleName, g.MenuName;
+END//
+
+-- ---------------------------------------------------------------- Users
+CREATE OR REPLACE PROCEDURE uspUser(OpType VARCHAR(50), UserId INT, UserName VARCHAR(200), EmailId VARCHAR(200), MobileNo VARCHAR(20),
+    Password VARCHAR(200), RegisteredBy VARCHAR(200), IsActive TINYINT(1), Search VARCHAR(200))
+BEGIN
+    -- A user registers with an e-mail: Update and Delete find the user by EmailId; GetDataWeb: users registered by 'Web'.
+    DECLARE vExists TINYINT(1);
+    DECLARE vId INT;
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblUser (UserName, EmailId, MobileNo, Password, RegisteredBy, IsActive)
+        VALUES (UserName, EmailId, MobileNo, Password, RegisteredBy, IsActive);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblUser u SET u.UserName = UserName, u.MobileNo = MobileNo, u.Password = Password,
+            u.RegisteredBy = RegisteredBy, u.IsActive = IsActive
+        WHERE u.EmailId = EmailId;
+        SELECT u.UserId FROM tblUser u WHERE u.EmailId = EmailId;
+    WHEN 'Delete' THEN
+        SET vId = (SELECT u.UserId FROM tblUser u WHERE u.EmailId = EmailId LIMIT 1);
+        DELETE FROM tblUser WHERE tblUser.EmailId = EmailId;
+        SELECT vId;
+    WHEN 'GetData' THEN
+        SELECT * FROM tblUser u WHERE CONCAT_WS(' ', u.UserName, u.EmailId, u.MobileNo) LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY u.UserName;
+    WHEN 'GetDataWeb' THEN
+        SELECT * FROM tblUser u WHERE u.RegisteredBy = 'Web' AND CONCAT_WS(' ', u.UserName, u.EmailId, u.MobileNo) LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY u.UserName;
+    WHEN 'S' THEN
+        SELECT * FROM tblUser u WHERE u.UserId = UserId;
+    WHEN 'GD' THEN
+        SELECT u.UserId, u.UserName FROM tblUser u
+        WHERE u.UserName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY u.UserName;
+    WHEN 'GDEmail' THEN
+        SELECT u.UserId, u.EmailId FROM tblUser u
+        WHERE u.EmailId LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY u.EmailId;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblUser u WHERE u.UserId <> IFNULL(UserId, 0) AND u.EmailId = EmailId);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblUserEducation (
+    UserEducationId INT AUTO_INCREMENT PRIMARY KEY,
+    UserId INT,
+    Degree VARCHAR(200),
+    Institute VARCHAR(200),
+    PassingYear INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspUserEducation(OpType VARCHAR(50), UserId INT)
+BEGIN
+    CASE OpType
+    WHEN 'S' THEN
+        SELECT * FROM tblUserEducation x WHERE x.UserId = UserId ORDER BY x.UserEducationId;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblUserExperience (
+    UserExperienceId INT AUTO_INCREMENT PRIMARY KEY,
+    UserId INT,
+    Company VARCHAR(200),
+    Designation VARCHAR(200),
+    Years DECIMAL(18,2)
+)//
+
+CREATE OR REPLACE PROCEDURE uspUserExperience(OpType VARCHAR(50), UserId INT)
+BEGIN
+    CASE OpType
+    WHEN 'S' THEN
+        SELECT * FROM tblUserExperience x WHERE x.UserId = UserId ORDER BY x.UserExperienceId;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblUserTransaction (
+    UserTransactionId INT AUTO_INCREMENT PRIMARY KEY,
+    UserId INT,
+    TransactionDate DATETIME,
+    Amount DECIMAL(18,2),
+    Remarks VARCHAR(500)
+)//
+
+CREATE OR REPLACE PROCEDURE uspGetUserTransaction(SearchBy VARCHAR(200))
+BEGIN
+    -- The users' transactions, found by user name or e-mail.
+    SELECT x.*, u.UserName, u.EmailId FROM tblUserTransaction x JOIN tblUser u ON u.UserId = x.UserId
+    WHERE CONCAT_WS(' ', u.UserName, u.EmailId) LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY x.TransactionDate DESC;
+END//
+
+CREATE TABLE IF NOT EXISTS tblUserWeb (
+    UserWebId INT AUTO_INCREMENT PRIMARY KEY,
+    UserName VARCHAR(200),
+    EmailId VARCHAR(200),
+    MobileNo VARCHAR(20),
+    CollegeName VARCHAR(200),
+    AcademicYear VARCHAR(20)
+)//
+
+CREATE OR REPLACE PROCEDURE uspUserWeb(OpType VARCHAR(50), UserWebId INT, UserName VARCHAR(200), EmailId VARCHAR(200), MobileNo VARCHAR(20),
+    CollegeName VARCHAR(200), AcademicYear VARCHAR(20), Search VARCHAR(200))
+BEGIN
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblUserWeb (UserName, EmailId, MobileNo, CollegeName, AcademicYear)
+        VALUES (UserName, EmailId, MobileNo, CollegeName, AcademicYear);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblUserWeb w SET w.UserName = UserName, w.EmailId = EmailId, w.MobileNo = MobileNo,
+            w.CollegeName = CollegeName, w.AcademicYear = AcademicYear
+        WHERE w.UserWebId = UserWebId;
+        SELECT UserWebId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblUserWeb WHERE tblUserWeb.UserWebId = UserWebId;
+        SELECT UserWebId;
+    WHEN 'GetDataWeb' THEN
+        SELECT * FROM tblUserWeb w
+        WHERE CONCAT_WS(' ', w.UserName, w.EmailId, w.MobileNo) LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY w.UserName;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblUserWeb w WHERE w.UserWebId <> IFNULL(UserWebId, 0) AND w.EmailId = EmailId);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblUserLecture (
+    UserLectureId INT AUTO_INCREMENT PRIMARY KEY,
+    UserName VARCHAR(200),
+    EmailId VARCHAR(200),
+    MobileNo VARCHAR(20),
+    CollegeName VARCHAR(200),
+    Password VARCHAR(200),
+    IsEmailVerified TINYINT(1),
+    IsActive TINYINT(1)
+)//
+
+CREATE OR REPLACE PROCEDURE uspUserLecture(OpType VARCHAR(50), UserLectureId INT, UserName VARCHAR(200), EmailId VARCHAR(200),
+    MobileNo VARCHAR(20), CollegeName VARCHAR(200), Password VARCHAR(200),
+    IsEmailVerified TINYINT(1), IsActive TINYINT(1), Search VARCHAR(200))
+BEGIN
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblUserLecture (UserName, EmailId, MobileNo, CollegeName, Password, IsEmailVerified, IsActive)
+        VALUES (UserName, EmailId, MobileNo, CollegeName, Password, IsEmailVerified, IsActive);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblUserLecture l SET l.UserName = UserName, l.EmailId = EmailId, l.MobileNo = MobileNo,
+            l.CollegeName = CollegeName, l.Password = Password,
+            l.IsEmailVerified = IsEmailVerified, l.IsActive = IsActive
+        WHERE l.UserLectureId = UserLectureId;
+        SELECT UserLectureId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblUserLecture WHERE tblUserLecture.UserLectureId = UserLectureId;
+        SELECT UserLectureId;
+    WHEN 'SAll' THEN
+        SELECT * FROM tblUserLecture l
+        WHERE CONCAT_WS(' ', l.UserName, l.EmailId) LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY l.UserName;
+    WHEN 'S' THEN
+        SELECT * FROM tblUserLecture l WHERE l.UserLectureId = UserLectureId;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblUserLecture l WHERE l.UserLectureId <> IFNULL(UserLectureId, 0) AND l.EmailId = EmailId);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+-- ---------------------------------------------------------------- Notifications and versions
+CREATE TABLE IF NOT EXISTS tblNotification (
+    NotificationId INT AUTO_INCREMENT PRIMARY KEY,
+    UserId INT,
+    AppHeading VARCHAR(200),
+    Title VARCHAR(200),
+    Remarks VARCHAR(500),
+    AppIconPath VARCHAR(500),
+    ImagePath VARCHAR(500),
+    NotificationType VARCHAR(200),
+    IsSent TINYINT(1),
+    SendDate DATETIME,
+    KeyParameter VARCHAR(200),
+    IsEveryDay TINYINT(1)
+)//
+
+CREATE OR REPLACE PROCEDURE uspNotification(OpType VARCHAR(50), NotificationId INT, UserId INT, AppHeading VARCHAR(200), Title VARCHAR(200),
+    Remarks VARCHAR(500), AppIconPath VARCHAR(500), ImagePath VARCHAR(500),
+    NotificationType VARCHAR(200), IsSent TINYINT(1), SendDate DATETIME, KeyParameter VARCHAR(200),
+    IsEveryDay TINYINT(1), SearchBy VARCHAR(200))
+BEGIN
+    -- IsExists: the same heading for the same user.
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblNotification (UserId, AppHeading, Title, Remarks, AppIconPath, ImagePath, NotificationType, IsSent, SendDate, KeyParameter, IsEveryDay)
+        VALUES (UserId, AppHeading, Title, Remarks, AppIconPath, ImagePath, NotificationType, IsSent, SendDate, KeyParameter, IsEveryDay);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblNotification n SET n.UserId = UserId, n.AppHeading = AppHeading, n.Title = Title, n.Remarks = Remarks,
+            n.AppIconPath = AppIconPath, n.ImagePath = ImagePath,
+            n.NotificationType = NotificationType, n.IsSent = IsSent, n.SendDate = SendDate,
+            n.KeyParameter = KeyParameter, n.IsEveryDay = IsEveryDay
+        WHERE n.NotificationId = NotificationId;
+        SELECT NotificationId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblNotification WHERE tblNotification.NotificationId = NotificationId;
+        SELECT NotificationId;
+    WHEN 'SAll' THEN
+        SELECT n.* FROM tblNotification n
+        WHERE n.AppHeading LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY n.AppHeading;
+    WHEN 'S' THEN
+        SELECT * FROM tblNotification n WHERE n.NotificationId = NotificationId;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblNotification n WHERE n.NotificationId <> IFNULL(NotificationId, 0) AND n.UserId = UserId AND n.AppHeading = AppHeading);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblVersion (
+    VersionId INT AUTO_INCREMENT PRIMARY KEY,
+    VersionNo VARCHAR(50),
+    VersionName VARCHAR(200),
+    VersionDate DATETIME,
+    VersionPoints TEXT,
+    VersionPath VARCHAR(500),
+    CreatedBy INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspVersion(OpType VARCHAR(50), VersionId INT, VersionNo VARCHAR(50), VersionName VARCHAR(200),
+    VersionDate DATETIME, VersionPoints TEXT, VersionPath VARCHAR(500), CreatedBy INT,
+    SearchBy VARCHAR(200), Search VARCHAR(200))
+BEGIN
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblVersion (VersionNo, VersionName, VersionDate, VersionPoints, VersionPath, CreatedBy)
+        VALUES (VersionNo, VersionName, VersionDate, VersionPoints, VersionPath, CreatedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblVersion v SET v.VersionNo = VersionNo, v.VersionName = VersionName, v.VersionDate = VersionDate,
+            v.VersionPoints = VersionPoints, v.VersionPath = VersionPath
+        WHERE v.VersionId = VersionId;
+        SELECT VersionId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblVersion WHERE tblVersion.VersionId = VersionId;
+        SELECT VersionId;
+    WHEN 'GetDataByVersion' THEN
+        SELECT * FROM tblVersion v WHERE v.VersionNo = VersionNo;
+    WHEN 'SAll' THEN
+        SELECT v.* FROM tblVersion v
+        WHERE v.VersionNo LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY v.VersionNo;
+    WHEN 'S' THEN
+        SELECT * FROM tblVersion v WHERE v.VersionId = VersionId;
+    WHEN 'GD' THEN
+        SELECT v.VersionId, v.VersionNo FROM tblVersion v
+        WHERE v.VersionNo LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY v.VersionNo;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblVersion v WHERE v.VersionId <> IFNULL(VersionId, 0) AND v.VersionNo = VersionNo);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
 DELIMITER ;

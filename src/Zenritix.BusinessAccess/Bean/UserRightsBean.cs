@@ -33,6 +33,8 @@ namespace Zenritix.BusinessAccess.Bean
             objDbVar.Add("@IsUpdate", UserRights.IsUpdate);
             objDbVar.Add("@IsDelete", UserRights.IsDelete);
             objDbVar.Add("@IsExport", UserRights.IsExport);
+            objDbVar.Add("@IsPrint", UserRights.IsPrint);
+            objDbVar.Add("@IsDownload", UserRights.IsDownload);
            
             objDbVar.Add("@OpType", opr);
             return BeanHelper.DBHelper.ExecuteStoredProcedure("uspUserRights", objDbVar, true);
@@ -57,15 +59,15 @@ namespace Zenritix.BusinessAccess.Bean
             string instr = System.String.Empty;
             MenuName = (MenuName ?? System.String.Empty).Replace("'", "''");
             if (RightsFor == 0) //save
-                instr = "Select Isnull((Select Count(UserRoleId) From tblUserRights Where MenuName = '" + MenuName + "' And UserRoleId = " + UserRoleId + " And IsSave = 1), 0)";
+                instr = "Select IfNull((Select Count(UserRoleId) From tblUserRights Where MenuName = '" + MenuName + "' And UserRoleId = " + UserRoleId + " And IsSave = 1), 0)";
             else if (RightsFor == 1) //update
-                instr = "Select Isnull((Select Count(UserRoleId) From tblUserRights Where MenuName = '" + MenuName + "' And UserRoleId = " + UserRoleId + " And IsUpdate = 1), 0)";
+                instr = "Select IfNull((Select Count(UserRoleId) From tblUserRights Where MenuName = '" + MenuName + "' And UserRoleId = " + UserRoleId + " And IsUpdate = 1), 0)";
             else if (RightsFor == 2) //delete
-                instr = "Select Isnull((Select Count(UserRoleId) From tblUserRights Where MenuName = '" + MenuName + "' And UserRoleId = " + UserRoleId + " And IsDelete = 1), 0)";
+                instr = "Select IfNull((Select Count(UserRoleId) From tblUserRights Where MenuName = '" + MenuName + "' And UserRoleId = " + UserRoleId + " And IsDelete = 1), 0)";
             else if (RightsFor == 3) //print
-                instr = "Select Isnull((Select Count(UserRoleId) From tblUserRights Where MenuName = '" + MenuName + "' And UserRoleId = " + UserRoleId + " And IsPrint = 1), 0)";
+                instr = "Select IfNull((Select Count(UserRoleId) From tblUserRights Where MenuName = '" + MenuName + "' And UserRoleId = " + UserRoleId + " And IsPrint = 1), 0)";
             else if (RightsFor == 4) //download
-                instr = "Select Isnull((Select Count(UserRoleId) From tblUserRights Where MenuName = '" + MenuName + "' And UserRoleId = " + UserRoleId + " And IsDownload = 1), 0)";
+                instr = "Select IfNull((Select Count(UserRoleId) From tblUserRights Where MenuName = '" + MenuName + "' And UserRoleId = " + UserRoleId + " And IsDownload = 1), 0)";
             return Convert.ToInt32(BeanHelper.DBHelper.ExecuteScalar(instr));
         }
     }

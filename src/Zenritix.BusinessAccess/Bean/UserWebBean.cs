@@ -52,7 +52,7 @@ namespace Zenritix.BusinessAccess.Bean
         #region 5] Methods for DropDownLists
         public DataTable GetDropDown()
         {
-            DataTable dataTable = BeanHelper.DBHelper.FillTable("Select UserWebId As UserId, UserName + ' - ' + EmailId As UserName From tblUserWeb Order By UserName Asc");
+            DataTable dataTable = BeanHelper.DBHelper.FillTable("Select UserWebId As UserId, Concat(UserName, ' - ', EmailId) As UserName From tblUserWeb Order By UserName Asc");
             DataRow dr = dataTable.NewRow();
 
             dr[0] = "0";
