@@ -1596,4 +1596,404 @@ BEGIN
     END CASE;
 END//
 
+-- ---------------------------------------------------------------- Terms, CMS pages, FAQ and help
+CREATE TABLE IF NOT EXISTS tblTerms (
+    TermsId INT AUTO_INCREMENT PRIMARY KEY,
+    Remarks TEXT
+)//
+
+CREATE OR REPLACE PROCEDURE uspTerms(OpType VARCHAR(50), TermsId INT, Remarks TEXT, SearchBy VARCHAR(200))
+BEGIN
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblTerms (Remarks)
+        VALUES (Remarks);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblTerms t SET t.Remarks = Remarks
+        WHERE t.TermsId = TermsId;
+        SELECT TermsId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblTerms WHERE tblTerms.TermsId = TermsId;
+        SELECT TermsId;
+    WHEN 'SAll' THEN
+        SELECT t.* FROM tblTerms t
+        WHERE t.Remarks LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY t.Remarks;
+    WHEN 'S' THEN
+        SELECT * FROM tblTerms t WHERE t.TermsId = TermsId;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblCMS (
+    CMSId INT AUTO_INCREMENT PRIMARY KEY,
+    CMSName VARCHAR(200),
+    CMSContent TEXT,
+    CreatedBy INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspCMS(OpType VARCHAR(50), CMSId INT, CMSName VARCHAR(200), CMSContent TEXT, CreatedBy INT,
+    SearchBy VARCHAR(200))
+BEGIN
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblCMS (CMSName, CMSContent, CreatedBy)
+        VALUES (CMSName, CMSContent, CreatedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblCMS c SET c.CMSName = CMSName, c.CMSContent = CMSContent
+        WHERE c.CMSId = CMSId;
+        SELECT CMSId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblCMS WHERE tblCMS.CMSId = CMSId;
+        SELECT CMSId;
+    WHEN 'SAll' THEN
+        SELECT c.* FROM tblCMS c
+        WHERE c.CMSName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY c.CMSName;
+    WHEN 'S' THEN
+        SELECT * FROM tblCMS c WHERE c.CMSId = CMSId;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblFAQ (
+    FAQId INT AUTO_INCREMENT PRIMARY KEY,
+    Question TEXT,
+    Answer TEXT,
+    IsActive TINYINT(1),
+    CreatedBy INT,
+    UpdatedBy INT,
+    DeletedBy INT,
+    IsDeleted TINYINT(1) NOT NULL DEFAULT 0
+)//
+
+CREATE OR REPLACE PROCEDURE uspFAQ(OpType VARCHAR(50), FAQId INT, Question TEXT, Answer TEXT, IsActive TINYINT(1), CreatedBy INT,
+    UpdatedBy INT, DeletedBy INT)
+BEGIN
+    -- Delete marks the row deleted, with DeletedBy; the reads skip deleted rows.
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblFAQ (Question, Answer, IsActive, CreatedBy, UpdatedBy, DeletedBy)
+        VALUES (Question, Answer, IsActive, CreatedBy, UpdatedBy, DeletedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblFAQ f SET f.Question = Question, f.Answer = Answer, f.IsActive = IsActive, f.UpdatedBy = UpdatedBy
+        WHERE f.FAQId = FAQId;
+        SELECT FAQId;
+    WHEN 'Delete' THEN
+        UPDATE tblFAQ f SET f.IsDeleted = 1, f.DeletedBy = DeletedBy WHERE f.FAQId = FAQId;
+        SELECT FAQId;
+    WHEN 'S' THEN
+        SELECT * FROM tblFAQ f WHERE f.FAQId = FAQId AND f.IsDeleted = 0;
+    END CASE;
+END//
+
+CREATE OR REPLACE PROCEDURE uspFAQSearch(OpType VARCHAR(50), SearchBy VARCHAR(200))
+BEGIN
+    SELECT f.* FROM tblFAQ f
+        WHERE f.IsDeleted = 0 AND f.Question LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY f.Question;
+END//
+
+CREATE TABLE IF NOT EXISTS tblHelp (
+    HelpId INT AUTO_INCREMENT PRIMARY KEY,
+    HelpQuestion TEXT,
+    HelpAnswer TEXT,
+    IsActive TINYINT(1)
+)//
+
+CREATE OR REPLACE PROCEDURE uspHelp(OpType VARCHAR(50), HelpId INT, HelpQuestion TEXT, HelpAnswer TEXT, IsActive TINYINT(1))
+BEGIN
+    -- IsExists: the same question with the same answer.
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblHelp (HelpQuestion, HelpAnswer, IsActive)
+        VALUES (HelpQuestion, HelpAnswer, IsActive);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblHelp h SET h.HelpQuestion = HelpQuestion, h.HelpAnswer = HelpAnswer, h.IsActive = IsActive
+        WHERE h.HelpId = HelpId;
+        SELECT HelpId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblHelp WHERE tblHelp.HelpId = HelpId;
+        SELECT HelpId;
+    WHEN 'S' THEN
+        SELECT * FROM tblHelp h WHERE h.HelpId = HelpId;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblHelp h WHERE h.HelpId <> IFNULL(HelpId, 0) AND h.HelpQuestion = HelpQuestion AND h.HelpAnswer = HelpAnswer);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE OR REPLACE PROCEDURE uspHelpSearch(OpType VARCHAR(50), SearchBy VARCHAR(200))
+BEGIN
+    SELECT h.* FROM tblHelp h
+        WHERE h.HelpQuestion LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY h.HelpQuestion;
+END//
+
+-- ---------------------------------------------------------------- Error log
+CREATE TABLE IF NOT EXISTS tblprjErrors (
+    ErrorId INT AUTO_INCREMENT PRIMARY KEY,
+    FormName VARCHAR(200),
+    FunctionName VARCHAR(200),
+    FilePath VARCHAR(500),
+    ErrorDate DATETIME,
+    IsSent TINYINT(1),
+    ErrorMessage TEXT,
+    ErrorSource VARCHAR(500),
+    ErrorStack TEXT,
+    ErrorInnerEx TEXT,
+    ErrorData TEXT
+)//
+
+CREATE OR REPLACE PROCEDURE usp_prjErrors(OpType VARCHAR(50), ErrorId INT, FormName VARCHAR(200), FunctionName VARCHAR(200),
+    FilePath VARCHAR(500), ErrorDate DATETIME, IsSent TINYINT(1), ErrorMessage TEXT,
+    ErrorSource VARCHAR(500), ErrorStack TEXT, ErrorInnerEx TEXT, ErrorData TEXT)
+BEGIN
+    -- EC: an error with this stack is logged already.
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblprjErrors (FormName, FunctionName, FilePath, ErrorDate, IsSent, ErrorMessage, ErrorSource, ErrorStack, ErrorInnerEx, ErrorData)
+        VALUES (FormName, FunctionName, FilePath, ErrorDate, IsSent, ErrorMessage, ErrorSource, ErrorStack, ErrorInnerEx, ErrorData);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblprjErrors e SET e.FormName = FormName, e.FunctionName = FunctionName, e.FilePath = FilePath,
+            e.ErrorDate = ErrorDate, e.IsSent = IsSent, e.ErrorMessage = ErrorMessage,
+            e.ErrorSource = ErrorSource, e.ErrorStack = ErrorStack, e.ErrorInnerEx = ErrorInnerEx,
+            e.ErrorData = ErrorData
+        WHERE e.ErrorId = ErrorId;
+        SELECT ErrorId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblprjErrors WHERE tblprjErrors.ErrorId = ErrorId;
+        SELECT ErrorId;
+    WHEN 'EC' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblprjErrors e WHERE e.ErrorStack = ErrorStack);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+-- ---------------------------------------------------------------- E-mail settings, templates and schedules
+CREATE TABLE IF NOT EXISTS tblEmailSettings (
+    EmailSettingsId INT AUTO_INCREMENT PRIMARY KEY,
+    EmailId VARCHAR(200),
+    CmpId INT,
+    SMTPServer VARCHAR(200),
+    SMTPUserName VARCHAR(200),
+    SMTPPassword VARCHAR(200),
+    SMTPPort INT,
+    EnableSSL TINYINT(1),
+    LoginId INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspEmailSettings(OpType VARCHAR(50), EmailSettingsId INT, EmailId VARCHAR(200), CmpId INT, SMTPServer VARCHAR(200),
+    SMTPUserName VARCHAR(200), SMTPPassword VARCHAR(200), SMTPPort INT, EnableSSL TINYINT(1),
+    LoginId INT)
+BEGIN
+    -- The site keeps one settings row: IsExists is true when another row is there.
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblEmailSettings (EmailId, CmpId, SMTPServer, SMTPUserName, SMTPPassword, SMTPPort, EnableSSL, LoginId)
+        VALUES (EmailId, CmpId, SMTPServer, SMTPUserName, SMTPPassword, SMTPPort, EnableSSL, LoginId);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblEmailSettings m SET m.EmailId = EmailId, m.CmpId = CmpId, m.SMTPServer = SMTPServer,
+            m.SMTPUserName = SMTPUserName, m.SMTPPassword = SMTPPassword, m.SMTPPort = SMTPPort,
+            m.EnableSSL = EnableSSL, m.LoginId = LoginId
+        WHERE m.EmailSettingsId = EmailSettingsId;
+        SELECT EmailSettingsId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblEmailSettings WHERE tblEmailSettings.EmailSettingsId = EmailSettingsId;
+        SELECT EmailSettingsId;
+    WHEN 'S' THEN
+        SELECT * FROM tblEmailSettings m WHERE m.EmailSettingsId = EmailSettingsId;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblEmailSettings m WHERE m.EmailSettingsId <> IFNULL(EmailSettingsId, 0));
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE OR REPLACE PROCEDURE uspEmailSettingsSearch(OpType VARCHAR(50), SearchBy VARCHAR(200))
+BEGIN
+    -- RoleForm: the settings with the login (user) they belong to, found by login name.
+    CASE OpType
+    WHEN 'SAll' THEN
+        SELECT m.* FROM tblEmailSettings m
+        WHERE m.EmailId LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY m.EmailId;
+    WHEN 'RoleForm' THEN
+        SELECT m.*, l.LoginName FROM tblEmailSettings m JOIN tblLogin l ON l.LoginId = m.LoginId
+        WHERE l.LoginName LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY l.LoginName;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblEmailTemplate (
+    EmailTemplateId INT AUTO_INCREMENT PRIMARY KEY,
+    EmailTemplateType INT,
+    ViewName VARCHAR(200),
+    EmailTemplate TEXT,
+    CreatedBy INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspEmailTemplate(OpType VARCHAR(50), EmailTemplateId INT, EmailTemplateType INT, ViewName VARCHAR(200),
+    EmailTemplate TEXT, CreatedBy INT)
+BEGIN
+    -- S: the template EmailTemplateId, or the templates of EmailTemplateType, whichever is passed.
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblEmailTemplate (EmailTemplateType, ViewName, EmailTemplate, CreatedBy)
+        VALUES (EmailTemplateType, ViewName, EmailTemplate, CreatedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblEmailTemplate t SET t.EmailTemplateType = EmailTemplateType, t.ViewName = ViewName,
+            t.EmailTemplate = EmailTemplate
+        WHERE t.EmailTemplateId = EmailTemplateId;
+        SELECT EmailTemplateId;
+    WHEN 'Delete' THEN
+        DELETE FROM tblEmailTemplate WHERE tblEmailTemplate.EmailTemplateId = EmailTemplateId;
+        SELECT EmailTemplateId;
+    WHEN 'S' THEN
+        SELECT * FROM tblEmailTemplate t WHERE (EmailTemplateId IS NULL OR t.EmailTemplateId = EmailTemplateId) AND (EmailTemplateType IS NULL OR t.EmailTemplateType = EmailTemplateType);
+    END CASE;
+END//
+
+CREATE OR REPLACE PROCEDURE uspEmailTemplateSettings(OpType VARCHAR(50), EmailTemplateSettingsId INT, EmailTemplateType INT, Search VARCHAR(200))
+BEGIN
+    -- The template settings over tblEmailTemplate: GD lists the template types; IsExists: the type has another template.
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'S' THEN
+        SELECT * FROM tblEmailTemplate t WHERE (EmailTemplateType IS NULL OR t.EmailTemplateType = EmailTemplateType) ORDER BY t.EmailTemplateType;
+    WHEN 'SAll' THEN
+        SELECT * FROM tblEmailTemplate t ORDER BY t.EmailTemplateType, t.ViewName;
+    WHEN 'GD' THEN
+        SELECT t.EmailTemplateType, t.ViewName FROM tblEmailTemplate t
+        WHERE t.ViewName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY t.ViewName;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblEmailTemplate t
+            WHERE t.EmailTemplateId <> IFNULL(EmailTemplateSettingsId, 0) AND t.EmailTemplateType = EmailTemplateType);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE TABLE IF NOT EXISTS tblEmailSchedule (
+    EmailScheduleID INT AUTO_INCREMENT PRIMARY KEY,
+    ScheduleDate DATETIME,
+    EmailId VARCHAR(500),
+    EmailSubject VARCHAR(200),
+    EmailMessage TEXT,
+    EmailFile VARCHAR(500),
+    EmailStatus VARCHAR(200),
+    EmailType VARCHAR(200),
+    EmailSendBy VARCHAR(200),
+    CreatedBy INT
+)//
+
+CREATE OR REPLACE PROCEDURE uspEmailSchedule(OpType VARCHAR(50), EmailScheduleID INT, ScheduleDate DATETIME, EmailId VARCHAR(500),
+    EmailSubject VARCHAR(200), EmailMessage TEXT, EmailFile VARCHAR(500), EmailStatus VARCHAR(200),
+    EmailType VARCHAR(200), EmailSendBy VARCHAR(200), CreatedBy INT, DataTable VARCHAR(500))
+BEGIN
+    -- IsExists: another schedule goes to the recipients (EmailId) that DataTable holds.
+    DECLARE vExists TINYINT(1);
+    CASE OpType
+    WHEN 'Insert' THEN
+        INSERT INTO tblEmailSchedule (ScheduleDate, EmailId, EmailSubject, EmailMessage, EmailFile, EmailStatus, EmailType, EmailSendBy, CreatedBy)
+        VALUES (ScheduleDate, EmailId, EmailSubject, EmailMessage, EmailFile, EmailStatus, EmailType, EmailSendBy, CreatedBy);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblEmailSchedule e SET e.ScheduleDate = ScheduleDate, e.EmailId = EmailId, e.EmailSubject = EmailSubject,
+            e.EmailMessage = EmailMessage, e.EmailFile = EmailFile, e.EmailStatus = EmailStatus,
+            e.EmailType = EmailType, e.EmailSendBy = EmailSendBy
+        WHERE e.EmailScheduleID = EmailScheduleID;
+        SELECT EmailScheduleID;
+    WHEN 'Delete' THEN
+        DELETE FROM tblEmailSchedule WHERE tblEmailSchedule.EmailScheduleID = EmailScheduleID;
+        SELECT EmailScheduleID;
+    WHEN 'S' THEN
+        SELECT * FROM tblEmailSchedule e WHERE e.EmailScheduleID = EmailScheduleID;
+    WHEN 'IsExists' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblEmailSchedule e WHERE e.EmailScheduleID <> IFNULL(EmailScheduleID, 0) AND e.EmailId = DataTable);
+        SELECT vExists AS IsExists;
+    END CASE;
+END//
+
+CREATE OR REPLACE PROCEDURE uspEmailScheduleSearch(OpType VARCHAR(50), SearchBy VARCHAR(200))
+BEGIN
+    -- SAll finds a schedule by subject, RoleForm by its sender.
+    CASE OpType
+    WHEN 'SAll' THEN
+        SELECT e.* FROM tblEmailSchedule e
+        WHERE e.EmailSubject LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY e.EmailSubject;
+    WHEN 'RoleForm' THEN
+        SELECT e.* FROM tblEmailSchedule e
+        WHERE e.EmailSendBy LIKE CONCAT('%', IFNULL(SearchBy, ''), '%') ORDER BY e.EmailSendBy;
+    END CASE;
+END//
+
+-- ---------------------------------------------------------------- DB connections
+CREATE TABLE IF NOT EXISTS tblDBConnections (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    Name VARCHAR(200),
+    ServerName VARCHAR(200),
+    Authentication VARCHAR(200),
+    UserID VARCHAR(200),
+    Password VARCHAR(200),
+    DatabaseName VARCHAR(200)
+)//
+
+CREATE OR REPLACE PROCEDURE sp_DOCDBConnections(Opr VARCHAR(50), ID INT, Name VARCHAR(200), ServerName VARCHAR(200), Authentication VARCHAR(200),
+    UserID VARCHAR(200), Password VARCHAR(200), DatabaseName VARCHAR(200))
+BEGIN
+    DECLARE vExists TINYINT(1);
+    CASE Opr
+    WHEN 'Insert' THEN
+        INSERT INTO tblDBConnections (Name, ServerName, Authentication, UserID, Password, DatabaseName)
+        VALUES (Name, ServerName, Authentication, UserID, Password, DatabaseName);
+        SELECT LAST_INSERT_ID();
+    WHEN 'Update' THEN
+        UPDATE tblDBConnections d SET d.Name = Name, d.ServerName = ServerName, d.Authentication = Authentication,
+            d.UserID = UserID, d.Password = Password, d.DatabaseName = DatabaseName
+        WHERE d.ID = ID;
+        SELECT ID;
+    WHEN 'Delete' THEN
+        DELETE FROM tblDBConnections WHERE tblDBConnections.ID = ID;
+        SELECT ID;
+    WHEN 'S' THEN
+        SELECT * FROM tblDBConnections d ORDER BY d.Name;
+    WHEN 'N' THEN
+        SET vExists = EXISTS (SELECT 1 FROM tblDBConnections d WHERE d.ID <> IFNULL(ID, 0) AND d.Name = Name);
+        SELECT vExists AS IsExists;
+    WHEN 'Dets' THEN
+        SELECT * FROM tblDBConnections d WHERE d.ID = ID;
+    END CASE;
+END//
+
+-- ---------------------------------------------------------------- Generic reads
+CREATE OR REPLACE PROCEDURE usp_DMSSearch(sWhereBy VARCHAR(200), sWhere TEXT)
+BEGIN
+    -- The rows of the table or view sWhereBy that meet the condition sWhere (all rows when empty).
+    SET @sql = CONCAT('SELECT * FROM ', sWhereBy, IF(IFNULL(sWhere, '') = '', '', CONCAT(' WHERE ', sWhere)));
+    PREPARE statement FROM @sql;
+    EXECUTE statement;
+    DEALLOCATE PREPARE statement;
+END//
+
+CREATE OR REPLACE PROCEDURE usp_GetData(ViewName VARCHAR(200), FieldName TEXT, StartFrom INT, EndTo INT, OrderBy VARCHAR(10),
+    OrderByField VARCHAR(200))
+BEGIN
+    -- The columns FieldName of ViewName, ordered by OrderByField (OrderBy: ASC or DESC), rows StartFrom to EndTo (from 1) when paged.
+    SET @sql = CONCAT('SELECT ', FieldName, ' FROM ', ViewName,
+        IF(IFNULL(OrderByField, '') = '', '', CONCAT(' ORDER BY ', OrderByField, ' ', IFNULL(OrderBy, ''))),
+        IF(IFNULL(EndTo, 0) = 0, '', CONCAT(' LIMIT ', EndTo - StartFrom + 1, ' OFFSET ', StartFrom - 1)));
+    PREPARE statement FROM @sql;
+    EXECUTE statement;
+    DEALLOCATE PREPARE statement;
+END//
+
+CREATE OR REPLACE PROCEDURE usp_GetData_Count(ViewName VARCHAR(200), FieldName TEXT)
+BEGIN
+    SET @sql = CONCAT('SELECT COUNT(*) AS TotalCount FROM (SELECT ', FieldName, ' FROM ', ViewName, ') x');
+    PREPARE statement FROM @sql;
+    EXECUTE statement;
+    DEALLOCATE PREPARE statement;
+END//
+
 DELIMITER ;

@@ -44,7 +44,7 @@ namespace Zenritix.BusinessAccess.Bean
         }
         public DataTable GetConnectionDets(int ID)
         {
-            return BeanHelper.DBHelper.FillTable("Exec sp_DOCDBConnections @Opr = 'Dets'");
+            return BeanHelper.DBHelper.FillTable("Exec sp_DOCDBConnections @Opr = 'Dets', @ID =" + ID);
         }
 
         public DataTable GetData(string SearchBy)
