@@ -1996,4 +1996,15 @@ BEGIN
     DEALLOCATE PREPARE statement;
 END//
 
+-- ---------------------------------------------------------------- Operator packages: licence and invoice numbers (GlobalFunctions)
+CREATE TABLE IF NOT EXISTS tblOperatorPackage (
+    OperatorPackageId INT AUTO_INCREMENT PRIMARY KEY,
+    InvoiceNo VARCHAR(50)
+)//
+
+CREATE TABLE IF NOT EXISTS tblOperatorPackageDetail (
+    OperatorPackageDetailId INT AUTO_INCREMENT PRIMARY KEY,
+    LicenseNo VARCHAR(50)
+)//
+
 DELIMITER ;
