@@ -542,7 +542,7 @@ CREATE OR REPLACE PROCEDURE uspQuestion(OpType VARCHAR(50), QuestionId INT, Subj
     IsUserType TINYINT(1), IsActive TINYINT(1), CreatedBy INT, UpdatedBy INT, DeletedBy INT,
     Search VARCHAR(200))
 BEGIN
-    -- Delete marks the row deleted, with DeletedBy; the reads skip deleted rows. IsExists: the same question in the same subject.
+    -- Delete marks the row deleted, with DeletedBy; the reads skip deleted rows. IsExists: the same question in the same subject; the bean sends each apostrophe doubled.
     DECLARE vExists TINYINT(1);
     CASE OpType
     WHEN 'Insert' THEN
@@ -567,7 +567,7 @@ BEGIN
         SELECT q.QuestionId, q.Question FROM tblQuestion q
         WHERE q.IsDeleted = 0 AND q.Question LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY q.Question;
     WHEN 'IsExists' THEN
-        SET vExists = EXISTS (SELECT 1 FROM tblQuestion q WHERE q.IsDeleted = 0 AND q.QuestionId <> IFNULL(QuestionId, 0) AND q.SubjectId = SubjectId AND q.Question = Question);
+        SET vExists = EXISTS (SELECT 1 FROM tblQuestion q WHERE q.IsDeleted = 0 AND q.QuestionId <> IFNULL(QuestionId, 0) AND q.SubjectId = SubjectId AND q.Question = REPLACE(Question, '''''', ''''));
         SELECT vExists AS IsExists;
     END CASE;
 END//
@@ -596,7 +596,7 @@ CREATE OR REPLACE PROCEDURE uspQuestionExam(OpType VARCHAR(50), QuestionId INT, 
     Option4 VARCHAR(500), RightAnswer VARCHAR(200), SrNo INT, IsActive TINYINT(1), CreatedBy INT,
     UpdatedBy INT, DeletedBy INT, Search VARCHAR(200))
 BEGIN
-    -- Delete marks the row deleted, with DeletedBy; the reads skip deleted rows. IsExists: the same question in the same subject.
+    -- Delete marks the row deleted, with DeletedBy; the reads skip deleted rows. IsExists: the same question in the same subject; the bean sends each apostrophe doubled.
     DECLARE vExists TINYINT(1);
     CASE OpType
     WHEN 'Insert' THEN
@@ -621,7 +621,7 @@ BEGIN
         SELECT q.QuestionId, q.Question FROM tblQuestionExam q
         WHERE q.IsDeleted = 0 AND q.Question LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY q.Question;
     WHEN 'IsExists' THEN
-        SET vExists = EXISTS (SELECT 1 FROM tblQuestionExam q WHERE q.IsDeleted = 0 AND q.QuestionId <> IFNULL(QuestionId, 0) AND q.SubjectId = SubjectId AND q.Question = Question);
+        SET vExists = EXISTS (SELECT 1 FROM tblQuestionExam q WHERE q.IsDeleted = 0 AND q.QuestionId <> IFNULL(QuestionId, 0) AND q.SubjectId = SubjectId AND q.Question = REPLACE(Question, '''''', ''''));
         SELECT vExists AS IsExists;
     END CASE;
 END//
@@ -650,7 +650,7 @@ CREATE OR REPLACE PROCEDURE uspQuestionMega(OpType VARCHAR(50), QuestionId INT, 
     Option4 VARCHAR(500), RightAnswer VARCHAR(200), SrNo INT, IsActive TINYINT(1), CreatedBy INT,
     UpdatedBy INT, DeletedBy INT, Search VARCHAR(200))
 BEGIN
-    -- Delete marks the row deleted, with DeletedBy; the reads skip deleted rows. IsExists: the same question in the same subject.
+    -- Delete marks the row deleted, with DeletedBy; the reads skip deleted rows. IsExists: the same question in the same subject; the bean sends each apostrophe doubled.
     DECLARE vExists TINYINT(1);
     CASE OpType
     WHEN 'Insert' THEN
@@ -675,7 +675,7 @@ BEGIN
         SELECT q.QuestionId, q.Question FROM tblQuestionMega q
         WHERE q.IsDeleted = 0 AND q.Question LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY q.Question;
     WHEN 'IsExists' THEN
-        SET vExists = EXISTS (SELECT 1 FROM tblQuestionMega q WHERE q.IsDeleted = 0 AND q.QuestionId <> IFNULL(QuestionId, 0) AND q.SubjectId = SubjectId AND q.Question = Question);
+        SET vExists = EXISTS (SELECT 1 FROM tblQuestionMega q WHERE q.IsDeleted = 0 AND q.QuestionId <> IFNULL(QuestionId, 0) AND q.SubjectId = SubjectId AND q.Question = REPLACE(Question, '''''', ''''));
         SELECT vExists AS IsExists;
     END CASE;
 END//
@@ -1855,9 +1855,9 @@ BEGIN
     END CASE;
 END//
 
-CREATE OR REPLACE PROCEDURE uspEmailTemplateSettings(OpType VARCHAR(50), EmailTemplateSettingsId INT, EmailTemplateType INT, Search VARCHAR(200))
+CREATE OR REPLACE PROCEDURE uspEmailTemplateSettings(OpType VARCHAR(50), EmailTemplateSettingsId INT, EmailTemplateType VARCHAR(50), Search VARCHAR(200))
 BEGIN
-    -- The template settings over tblEmailTemplate: GD lists the template types; IsExists: the type has another template.
+    -- The template settings over tblEmailTemplate: GD lists the template types; IsExists: the type, sent as text ('' for 0), has another template.
     DECLARE vExists TINYINT(1);
     CASE OpType
     WHEN 'S' THEN
@@ -1869,7 +1869,7 @@ BEGIN
         WHERE t.ViewName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY t.ViewName;
     WHEN 'IsExists' THEN
         SET vExists = EXISTS (SELECT 1 FROM tblEmailTemplate t
-            WHERE t.EmailTemplateId <> IFNULL(EmailTemplateSettingsId, 0) AND t.EmailTemplateType = EmailTemplateType);
+            WHERE t.EmailTemplateId <> IFNULL(EmailTemplateSettingsId, 0) AND t.EmailTemplateType = IFNULL(NULLIF(EmailTemplateType, ''), 0));
         SELECT vExists AS IsExists;
     END CASE;
 END//

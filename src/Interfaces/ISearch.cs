@@ -1,6 +1,5 @@
 namespace Zenritix.Interfaces
 {
-    // No caller calls a bean through this interface: it has no members.
     public interface ISearch
     {
     }

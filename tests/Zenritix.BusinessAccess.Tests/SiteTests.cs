@@ -97,6 +97,7 @@ namespace Zenritix.BusinessAccess.Tests
             Assert.Equal(new object[] { type, view }, types.Rows[1].ItemArray);
             Assert.True(bean.IsEmailTemplateSettingsExist(0, type.ToString()));
             Assert.False(bean.IsEmailTemplateSettingsExist(id, type.ToString()));
+            Assert.False(bean.IsEmailTemplateSettingsExist(0, null));
 
             bean.EmailTemplateSettingsObject.EmailTemplateId = id;
             bean.EmailTemplateSettingsObject.EmailTemplate = "<b>Hello</b>";
