@@ -560,7 +560,7 @@ BEGIN
         UPDATE tblQuestion q SET q.IsDeleted = 1, q.DeletedBy = DeletedBy WHERE q.QuestionId = QuestionId;
         SELECT QuestionId;
     WHEN 'SAll' THEN
-        SELECT q.* FROM tblQuestion q WHERE q.IsDeleted = 0 ORDER BY q.QuestionId;
+        SELECT q.* FROM tblQuestion q WHERE q.IsDeleted = 0 AND q.Question LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY q.QuestionId;
     WHEN 'S' THEN
         SELECT * FROM tblQuestion q WHERE q.QuestionId = QuestionId AND q.IsDeleted = 0;
     WHEN 'GD' THEN
@@ -614,7 +614,7 @@ BEGIN
         UPDATE tblQuestionExam q SET q.IsDeleted = 1, q.DeletedBy = DeletedBy WHERE q.QuestionId = QuestionId;
         SELECT QuestionId;
     WHEN 'SAll' THEN
-        SELECT q.* FROM tblQuestionExam q WHERE q.IsDeleted = 0 ORDER BY q.QuestionId;
+        SELECT q.* FROM tblQuestionExam q WHERE q.IsDeleted = 0 AND q.Question LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY q.QuestionId;
     WHEN 'S' THEN
         SELECT * FROM tblQuestionExam q WHERE q.QuestionId = QuestionId AND q.IsDeleted = 0;
     WHEN 'GD' THEN
@@ -668,7 +668,7 @@ BEGIN
         UPDATE tblQuestionMega q SET q.IsDeleted = 1, q.DeletedBy = DeletedBy WHERE q.QuestionId = QuestionId;
         SELECT QuestionId;
     WHEN 'SAll' THEN
-        SELECT q.* FROM tblQuestionMega q WHERE q.IsDeleted = 0 ORDER BY q.QuestionId;
+        SELECT q.* FROM tblQuestionMega q WHERE q.IsDeleted = 0 AND q.Question LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY q.QuestionId;
     WHEN 'S' THEN
         SELECT * FROM tblQuestionMega q WHERE q.QuestionId = QuestionId AND q.IsDeleted = 0;
     WHEN 'GD' THEN
@@ -1861,7 +1861,8 @@ BEGIN
     DECLARE vExists TINYINT(1);
     CASE OpType
     WHEN 'S' THEN
-        SELECT * FROM tblEmailTemplate t WHERE (EmailTemplateType IS NULL OR t.EmailTemplateType = EmailTemplateType) ORDER BY t.EmailTemplateType;
+        SELECT * FROM tblEmailTemplate t WHERE (EmailTemplateType IS NULL OR t.EmailTemplateType = EmailTemplateType)
+            AND t.ViewName LIKE CONCAT('%', IFNULL(Search, ''), '%') ORDER BY t.EmailTemplateType;
     WHEN 'SAll' THEN
         SELECT * FROM tblEmailTemplate t ORDER BY t.EmailTemplateType, t.ViewName;
     WHEN 'GD' THEN

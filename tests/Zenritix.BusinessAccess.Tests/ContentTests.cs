@@ -149,6 +149,7 @@ namespace Zenritix.BusinessAccess.Tests
                 (id, name) =>
                 {
                     Assert.True(Check.Has(bean.GetData(""), "QuestionId", id));
+                    Assert.False(Check.Has(bean.GetData("no such question"), "QuestionId", id));
                     Assert.False(bean.IsQuestionExist(0, 8, name));
                 }, Check.Fresh("Newton's "));
         }
@@ -160,7 +161,11 @@ namespace Zenritix.BusinessAccess.Tests
             bean.objQuestionExam = new QuestionExam { SubjectId = 7, SrNo = 1 };
             Check.Cycle(bean.ExecuteData, id => bean.objQuestionExam.QuestionId = id, n => bean.objQuestionExam.QuestionText = n,
                 bean.GetData, "Question", null, bean.GetDropDown, "--Select Question--", (id, n) => bean.IsQuestionExist(id, 7, n),
-                (id, name) => Assert.True(Check.Has(bean.GetData(""), "QuestionId", id)), Check.Fresh("Newton's "));
+                (id, name) =>
+                {
+                    Assert.True(Check.Has(bean.GetData(""), "QuestionId", id));
+                    Assert.False(Check.Has(bean.GetData("no such question"), "QuestionId", id));
+                }, Check.Fresh("Newton's "));
         }
 
         [Fact]
@@ -170,7 +175,11 @@ namespace Zenritix.BusinessAccess.Tests
             bean.objQuestionMega = new QuestionMega { SubjectId = 7, SrNo = 1 };
             Check.Cycle(bean.ExecuteData, id => bean.objQuestionMega.QuestionId = id, n => bean.objQuestionMega.QuestionText = n,
                 bean.GetData, "Question", null, bean.GetDropDown, "--Select Question--", (id, n) => bean.IsQuestionExist(id, 7, n),
-                (id, name) => Assert.True(Check.Has(bean.GetData(""), "QuestionId", id)), Check.Fresh("Newton's "));
+                (id, name) =>
+                {
+                    Assert.True(Check.Has(bean.GetData(""), "QuestionId", id));
+                    Assert.False(Check.Has(bean.GetData("no such question"), "QuestionId", id));
+                }, Check.Fresh("Newton's "));
         }
     }
 }

@@ -36,6 +36,7 @@ namespace Zenritix.BusinessAccess.Bean
 
             Hashtable htParameters = new Hashtable();
             htParameters.Add("@OpType", "S");
+            htParameters.Add("@Search", SearchBy);
             return BeanHelper.DBHelper.FillTable("uspEmailTemplateSettings", htParameters, false);
         }
 

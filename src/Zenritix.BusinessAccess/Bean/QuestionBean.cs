@@ -42,6 +42,7 @@ namespace Zenritix.BusinessAccess.Bean
         {
             Hashtable hashtable = new Hashtable();
             hashtable.Add("@OpType", "SAll");        
+            hashtable.Add("@Search", SearchBy);
             return BeanHelper.DBHelper.FillTable("uspQuestion", hashtable, false);
         }
 

@@ -47,6 +47,7 @@ namespace Zenritix.BusinessAccess.Bean
         {
             Hashtable ht = new Hashtable();
             ht.Add("@OpType", "SAll");
+            ht.Add("@Search", SearchBy);
 
             return BeanHelper.DBHelper.FillTable("uspQuestionExam", ht);
         }
