@@ -101,7 +101,7 @@ namespace Zenritix.BusinessAccess
                             message.From = new System.Net.Mail.MailAddress(Convert.ToString(dtSetting.Rows[0]["SMTPUserName"]), "Zenritix");
                         
                         message.To.Clear();
-                        string[] sMailTos = MailTo.Split(new char[] { ';' });
+                        string[] sMailTos = MailTo.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string sMailTo in sMailTos)
                             message.To.Add(sMailTo);
 
@@ -281,7 +281,7 @@ namespace Zenritix.BusinessAccess
             API_Url = API_Url.Replace("[Password]", SMSPassword);
             API_Url = API_Url.Replace("[Mobile]", PhoneNo);
             API_Url = API_Url.Replace("[SenderId]", SMSSenderId);
-            API_Url = API_Url.Replace("[SMS]", Message);
+            API_Url = API_Url.Replace("[SMS]", Uri.EscapeDataString(Message));
 
             try
             {
@@ -343,7 +343,7 @@ namespace Zenritix.BusinessAccess
         {
             try
             {
-                return Convert.ToDateTime(DateTime.Now.Month + "/" + DateTime.Now.Day + "/" + DateTime.Now.Year + " " + DateTime.Now.Hour + ":" + DateTime.Now.Minute);
+                return Convert.ToDateTime(DateTime.Now.Month + "/" + DateTime.Now.Day + "/" + DateTime.Now.Year + " " + DateTime.Now.Hour + ":" + DateTime.Now.Minute, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -536,7 +536,7 @@ namespace Zenritix.BusinessAccess
                 else if (current is DropDownList)
                 {
                     control.Controls.Remove(current);
-                    control.Controls.AddAt(i, new LiteralControl((current as DropDownList).SelectedItem.Text));
+                    control.Controls.AddAt(i, new LiteralControl((current as DropDownList).SelectedItem?.Text));
                 }
                 else if (current is CheckBox)
                 {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -193,6 +194,16 @@ namespace Zenritix.BusinessAccess.Tests
             Assert.Matches("^[0-9]{8}$", code);
             Assert.Equal(new DateTime(2026, 12, 25), GlobalFunctions.GetDate("25/12/2026"));
             Assert.Equal("25-Dec-2026 14:05", GlobalFunctions.GetDate_Time("2026-12-25 14:05"));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                Assert.Equal(DateTime.Now.Date, GlobalFunctions.GetCurrentDate().Date);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
             Assert.True(GlobalFunctions.ValidateCharacter("Asha 12", 1));
             Assert.False(GlobalFunctions.ValidateCharacter("Asha 12", 0));
             Assert.False(GlobalFunctions.ValidateCharacter("Asha-12", 1));
