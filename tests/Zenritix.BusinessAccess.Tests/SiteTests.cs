@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using Xunit;
 using Zenritix.BusinessAccess;
+using Zenritix.BusinessAccess.Bean;
 using Zenritix.CommonEnums;
 using Zenritix.Entities;
 
@@ -41,7 +42,7 @@ namespace Zenritix.BusinessAccess.Tests
         [Fact]
         public void Help()
         {
-            var bean = new Zenritix.BusinessAccess.Bean.Zenritix { HelpObject = new Help { HelpAnswer = "Use the menu" } };
+            var bean = new HelpBean { HelpObject = new Help { HelpAnswer = "Use the menu" } };
             Check.Cycle(bean.ExecuteData, id => bean.HelpObject.HelpId = id, n => bean.HelpObject.HelpQuestion = n,
                 bean.GetDataHelp, "HelpQuestion", bean.GetData,
                 exists: (id, n) => bean.IsHelpExist(id, n, "Use the menu") && !bean.IsHelpExist(id, n, "Other answer"));

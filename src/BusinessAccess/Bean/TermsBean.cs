@@ -12,7 +12,7 @@ namespace Zenritix.BusinessAccess.Bean
     public class TermsBean : ICommonOperations
     {
 
-        public global::Zenritix.Entities.TermsCondition objTerms { get; set; }
+        public TermsCondition objTerms { get; set; }
 
         public int ExecuteData(ZenritixOperations opr)
         {

@@ -8,7 +8,7 @@ using Zenritix.Interfaces;
 
 namespace Zenritix.BusinessAccess.Bean
 {
-    public class Zenritix : ICommonOperations, IHelp
+    public class HelpBean : ICommonOperations, IHelp
     {
         public Help HelpObject { get; set; }
 
