@@ -41,14 +41,12 @@ namespace Zenritix.BusinessAccess
             using (RNGCryptoServiceProvider random = new RNGCryptoServiceProvider())
             {
                 byte[] buffer = new byte[4];
-                string res = new string(Enumerable.Repeat(valid, length)
+                return new string(Enumerable.Repeat(valid, length)
                   .Select(set =>
                   {
                       random.GetBytes(buffer);
                       return set[(int)(BitConverter.ToUInt32(buffer, 0) % (uint)set.Length)];
                   }).ToArray());
-
-                return res;
             }
         }
         #endregion
@@ -64,8 +62,7 @@ namespace Zenritix.BusinessAccess
             try
             {
                 byte[] b = System.Text.Encoding.ASCII.GetBytes(strText);
-                string encrypted = Convert.ToBase64String(b);
-                return encrypted;
+                return Convert.ToBase64String(b);
             }
             catch (Exception exp)
             {
@@ -88,8 +85,7 @@ namespace Zenritix.BusinessAccess
             bool sMailSent = false;
             try
             {
-                DataTable dtSetting = new DataTable();
-                dtSetting = BeanHelper.DBHelper.FillTable("Select * From tblEmailSettings");
+                DataTable dtSetting = BeanHelper.DBHelper.FillTable("Select * From tblEmailSettings");
                 if (dtSetting != null)
                 {
                     if (dtSetting.Rows.Count > 0)
@@ -153,8 +149,7 @@ namespace Zenritix.BusinessAccess
             try
             {
                 byte[] b = Convert.FromBase64String(strText);
-                string decrypted = System.Text.Encoding.ASCII.GetString(b);
-                return decrypted;
+                return System.Text.Encoding.ASCII.GetString(b);
             }
             catch (Exception exp)
             {
@@ -191,8 +186,7 @@ namespace Zenritix.BusinessAccess
                 int smtpPort = 0;
                 bool blnEnableSSL = false;
 
-                DataTable dtSmsData = null;
-                dtSmsData = BeanHelper.DBHelper.FillTable("Select * From tblEmailSettings");
+                DataTable dtSmsData = BeanHelper.DBHelper.FillTable("Select * From tblEmailSettings");
 
                 if (dtSmsData != null)
                 {
@@ -363,11 +357,10 @@ namespace Zenritix.BusinessAccess
         {
 
             bool flag = true;
-            String inputString = inputChar;
 
-            for (int i = 0; i < inputString.Length; i++)
+            for (int i = 0; i < inputChar.Length; i++)
             {
-                Char singleChar = inputString[i];
+                Char singleChar = inputChar[i];
 
                 if (((singleChar >= 48 && singleChar <= 57) || (singleChar >= 97 && singleChar <= 122) || (singleChar >= 65 && singleChar <= 90)) || (singleChar == (char)(8) || singleChar == (char)(13) || singleChar == (char)(27) || singleChar == (char)(1) || singleChar == (char)(3) || singleChar == (char)(22) || singleChar == (char)(24)))
                 {
@@ -585,8 +578,8 @@ namespace Zenritix.BusinessAccess
 
         public static string GenerateLicenseNo()
         {
-            long maxNo = 0; string strsql = "";
-            strsql = "select LicenseNo from tblOperatorPackageDetail Order By OperatorPackageDetailId desc";
+            long maxNo = 0;
+            string strsql = "select LicenseNo from tblOperatorPackageDetail Order By OperatorPackageDetailId desc";
             DataTable dt = BeanHelper.DBHelper.FillTable(strsql);
             if (dt != null)
             {
@@ -608,14 +601,13 @@ namespace Zenritix.BusinessAccess
             {
                 maxNo = 1;
             }
-            string VNo = "LC000" + maxNo;
-            return VNo;
+            return "LC000" + maxNo;
         }
 
         public static string GenerateInvoiceNo()
         {
-            long maxNo = 0; string strsql = "";
-            strsql = "select InvoiceNo from tblOperatorPackage Order by OperatorpackageId Desc ";
+            long maxNo = 0;
+            string strsql = "select InvoiceNo from tblOperatorPackage Order by OperatorpackageId Desc ";
             DataTable dt = BeanHelper.DBHelper.FillTable(strsql);
 
             if (dt != null)
@@ -638,8 +630,7 @@ namespace Zenritix.BusinessAccess
             {
                 maxNo = 1;
             }
-            string VNo = "IN000" + maxNo;
-            return VNo;
+            return "IN000" + maxNo;
         }
     }
 }

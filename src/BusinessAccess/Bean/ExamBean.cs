@@ -109,8 +109,7 @@ namespace Zenritix.BusinessAccess.Bean
         #region DropDown Data
         public DataTable GetDropDown(string search)
         {
-            DataTable dt = new DataTable();
-            dt = BeanHelper.DBHelper.FillTable("Exec uspExam @OpType = 'GD', @Search = '" + (search ?? string.Empty).Replace("'", "''") + "'");
+            DataTable dt = BeanHelper.DBHelper.FillTable("Exec uspExam @OpType = 'GD', @Search = '" + (search ?? string.Empty).Replace("'", "''") + "'");
             DataRow dr = dt.NewRow();
             dr[0] = "0";
             dr[1] = "--Select Exam--";
@@ -120,8 +119,7 @@ namespace Zenritix.BusinessAccess.Bean
 
         public DataTable GetDropDownSubject(string search)
         {
-            DataTable dt = new DataTable();
-            dt = BeanHelper.DBHelper.FillTable("Exec uspExamSubject @OpType = 'GD', @Search = '" + (search ?? string.Empty).Replace("'", "''") + "'");
+            DataTable dt = BeanHelper.DBHelper.FillTable("Exec uspExamSubject @OpType = 'GD', @Search = '" + (search ?? string.Empty).Replace("'", "''") + "'");
             DataRow dr = dt.NewRow();
             dr[0] = "0";
             dr[1] = "--Select Subject--";

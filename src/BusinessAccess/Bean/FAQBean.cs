@@ -22,7 +22,7 @@ namespace Zenritix.BusinessAccess.Bean
             ht.Add("@CreatedBy", ObjFAQ.CreatedBy);
             ht.Add("@UpdatedBy", ObjFAQ.UpdatedBy);
             ht.Add("@DeletedBy", ObjFAQ.DeletedBy);
-            ht.Add("@IsActive", Convert.ToInt32( 1));
+            ht.Add("@IsActive", 1);
             return BeanHelper.DBHelper.ExecuteStoredProcedure("uspFAQ", ht, true);
         }
 

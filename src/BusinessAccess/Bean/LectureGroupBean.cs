@@ -41,8 +41,7 @@ namespace Zenritix.BusinessAccess.Bean
 
         public DataTable GetDropDown(string search)
         {
-            DataTable dt = new DataTable();
-            dt = BeanHelper.DBHelper.FillTable("Exec uspLectureGroup @OpType = 'GD', @Search = '" + (search ?? string.Empty).Replace("'", "''") + "'");
+            DataTable dt = BeanHelper.DBHelper.FillTable("Exec uspLectureGroup @OpType = 'GD', @Search = '" + (search ?? string.Empty).Replace("'", "''") + "'");
             DataRow dr = dt.NewRow();
             dr[0] = "0";
             dr[1] = "--Select Lecture Group--";

@@ -50,8 +50,7 @@ namespace Zenritix.BusinessAccess.Bean
             Hashtable hashtable = new Hashtable();
             hashtable.Add("@OpType", "S");
             hashtable.Add("@LectureTopicId", LectureTopicId);
-            DataTable dataTable = BeanHelper.DBHelper.FillTable("uspLectureTopic", hashtable, false);
-            return dataTable;
+            return BeanHelper.DBHelper.FillTable("uspLectureTopic", hashtable, false);
         }
 
         #region 5] Methods for DropDownLists

@@ -43,8 +43,7 @@ namespace Zenritix.BusinessAccess.Bean
             Hashtable hashtable = new Hashtable();
             hashtable.Add("@OpType", "S");
             hashtable.Add("@NotesId", NotesId);
-            DataTable dataTable = BeanHelper.DBHelper.FillTable("uspNotes", hashtable, false);
-            return dataTable;
+            return BeanHelper.DBHelper.FillTable("uspNotes", hashtable, false);
         }
 
         #region 5] Methods for DropDownLists

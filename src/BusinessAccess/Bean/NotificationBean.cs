@@ -59,8 +59,7 @@ namespace Zenritix.BusinessAccess.Bean
             hashtable.Add("@OpType", "S");
             hashtable.Add("@NotificationId", NotificationId);
 
-            DataTable dt = BeanHelper.DBHelper.FillTable("uspNotification", hashtable, false);
-            return dt;
+            return BeanHelper.DBHelper.FillTable("uspNotification", hashtable, false);
         }
 
 

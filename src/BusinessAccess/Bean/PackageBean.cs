@@ -49,8 +49,7 @@ namespace Zenritix.BusinessAccess.Bean
             Hashtable hashtable = new Hashtable();
             hashtable.Add("@OpType", "S");
             hashtable.Add("@PackageId", PackageId);
-            DataTable dataTable = BeanHelper.DBHelper.FillTable("uspPackage", hashtable, false);
-            return dataTable;
+            return BeanHelper.DBHelper.FillTable("uspPackage", hashtable, false);
         }
 
         #region 5] Methods for DropDownLists

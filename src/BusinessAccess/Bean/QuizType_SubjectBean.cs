@@ -29,8 +29,7 @@ namespace Zenritix.BusinessAccess.Bean
             Hashtable hashtable = new Hashtable();
             hashtable.Add("@OpType", "S");
             hashtable.Add("@QuizTypeId", QuizTypeId);
-            DataTable dataTable = BeanHelper.DBHelper.FillTable("uspQuizType_Subject", hashtable, false);
-            return dataTable;
+            return BeanHelper.DBHelper.FillTable("uspQuizType_Subject", hashtable, false);
         }
 
         public DataTable GetAllData(string SearchBy)
@@ -38,8 +37,7 @@ namespace Zenritix.BusinessAccess.Bean
             Hashtable hashtable = new Hashtable();
             hashtable.Add("@OpType", "SAll");
             hashtable.Add("@SearchBy", SearchBy);
-            DataTable dataTable = BeanHelper.DBHelper.FillTable("uspQuizType_Subject", hashtable, false);
-            return dataTable;
+            return BeanHelper.DBHelper.FillTable("uspQuizType_Subject", hashtable, false);
         }
         #endregion
     }    

@@ -50,8 +50,7 @@ namespace Zenritix.BusinessAccess.Bean
             Hashtable hashtable = new Hashtable();
             hashtable.Add("@OpType", "S");
             hashtable.Add("@TopicId", TopicId);
-            DataTable dataTable = BeanHelper.DBHelper.FillTable("uspTopic", hashtable, false);
-            return dataTable;
+            return BeanHelper.DBHelper.FillTable("uspTopic", hashtable, false);
         }
 
         #region 5] Methods for DropDownLists

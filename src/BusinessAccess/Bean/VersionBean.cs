@@ -63,8 +63,7 @@ namespace Zenritix.BusinessAccess.Bean
             Hashtable hashtable = new Hashtable();
             hashtable.Add("@OpType", "S");
             hashtable.Add("@VersionId", VersionId);
-            DataTable dt = BeanHelper.DBHelper.FillTable("uspVersion", hashtable, false);
-            return dt;
+            return BeanHelper.DBHelper.FillTable("uspVersion", hashtable, false);
         }
 
         #region 5] Methods for DropDownLists
