@@ -186,17 +186,17 @@ namespace Zenritix.BusinessAccess
                 int smtpPort = 0;
                 bool blnEnableSSL = false;
 
-                DataTable dtSmsData = BeanHelper.DBHelper.FillTable("Select * From tblEmailSettings");
+                DataTable dtSetting = BeanHelper.DBHelper.FillTable("Select * From tblEmailSettings");
 
-                if (dtSmsData != null)
+                if (dtSetting != null)
                 {
-                    if (dtSmsData.Rows.Count > 0)
+                    if (dtSetting.Rows.Count > 0)
                     {
-                        smtpUserName = ConversionHelper.ConvertToString(dtSmsData.Rows[0]["SMTPUserName"]);
-                        smtpPassword = Decrypt(ConversionHelper.ConvertToString(dtSmsData.Rows[0]["SMTPPassword"]));
-                        smtpServer = ConversionHelper.ConvertToString(dtSmsData.Rows[0]["SMTPServer"]);
-                        smtpPort = ConversionHelper.ConvertToInt32(dtSmsData.Rows[0]["SMTPPort"]);
-                        blnEnableSSL = ConversionHelper.ConvertToBoolean(dtSmsData.Rows[0]["EnableSSL"]);
+                        smtpUserName = ConversionHelper.ConvertToString(dtSetting.Rows[0]["SMTPUserName"]);
+                        smtpPassword = Decrypt(ConversionHelper.ConvertToString(dtSetting.Rows[0]["SMTPPassword"]));
+                        smtpServer = ConversionHelper.ConvertToString(dtSetting.Rows[0]["SMTPServer"]);
+                        smtpPort = ConversionHelper.ConvertToInt32(dtSetting.Rows[0]["SMTPPort"]);
+                        blnEnableSSL = ConversionHelper.ConvertToBoolean(dtSetting.Rows[0]["EnableSSL"]);
                     }
                 }
 
