@@ -11,6 +11,8 @@ namespace Zenritix.BusinessAccess.Bean
     {
         #region 0] Properties
         public QuizType_Subject objQuizType_Subject { get; set; }
+        #endregion
+
         #region 2] Methods
         public Int32 ExecuteData(ZenritixOperations opr)
         {
@@ -41,5 +43,4 @@ namespace Zenritix.BusinessAccess.Bean
         }
         #endregion
     }    
-    #endregion
 }
